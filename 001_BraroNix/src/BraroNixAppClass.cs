@@ -15,7 +15,6 @@ using GeoViewer;
 using Microsoft.Win32;
 using Resco.Controls.SmartGrid;
 using Sense;
-using Image = Sense.Image;
 
 namespace BraroNix
 {
@@ -1237,11 +1236,11 @@ namespace BraroNix
 			{
 				if (Globals.theApp.dsKopf.Load("Hab_Name").GetFormatedValue().Substring(0, 10) == "MODELL-HAB" || Globals.theApp.dsKopf.Load("Hab_Name").GetFormatedValue().Substring(0, 7) == "MUSTER-")
 				{
-					Globals.theApp.dsWaldort.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Index);
-					Globals.theApp.dsLos.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Index);
-					Globals.theApp.dsVorbel.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Index);
-					Globals.theApp.dsBrennVorbel.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Index);
-					Globals.theApp.dsStiVorbel.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Index);
+					Globals.theApp.dsWaldort.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Identity);
+					Globals.theApp.dsLos.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Identity);
+					Globals.theApp.dsVorbel.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Identity);
+					Globals.theApp.dsBrennVorbel.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Identity);
+					Globals.theApp.dsStiVorbel.ClearTable("ID_FILE = " + Globals.theApp.dsKopf.Identity);
 					Globals.theApp.dsKopf.DeleteDs();
 				}
 				else Globals.theApp.dsKopf.MoveNext();
@@ -1345,13 +1344,13 @@ namespace BraroNix
 					{
 						if (strName == "ID_FILE")
 							continue;
-						if (dataset.Fields[i].Type == ValidationType.String)
+						if (dataset.Fields[i].Type == Sense.ValidationType.String)
 						{
 							if (node2.InnerText.Length > dataset.Field(strName).Length)
 								node2.InnerText = node2.InnerText.Substring(0, dataset.Field(strName).Length);
 							dataset.Field(strName).strVal = node2.InnerText;
 						}
-						if (dataset.Fields[i].Type == ValidationType.Number)
+						if (dataset.Fields[i].Type == Sense.ValidationType.Number)
 							dataset.Field(strName).lVal = (long)(Globals.theApp.ConvertToDouble(node2.InnerText) * Math.Pow(10, dataset.Fields[i].After) + 0.5d);
 					}
 				}

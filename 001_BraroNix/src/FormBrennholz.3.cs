@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Sense;
 using Resco.Controls.SmartGrid;
-using System.Device.Location;
 using Resco.Controls.CommonControls;
 
 namespace BraroNix

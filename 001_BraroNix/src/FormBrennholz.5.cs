@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Xml;
 
 using Sense;
-using Sense.DataProvider;
-using Sense.Util;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.CommonControls;
 using Resco.Controls.SmartGrid;

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Basics;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using Resco.Controls.CommonControls;
 using WinSCP;
-using static gfw.GlobalClass;
-using gfw;
-using gfx;
 using Sense;
 using System.Globalization;
 

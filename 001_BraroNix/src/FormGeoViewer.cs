@@ -483,9 +483,9 @@ namespace BraroNix
 
             // AddMap returns null on success, and otherwise an error text that is shown to the
             // user.
-            string text = geoViewerControl1.AddMap(mapcache, maps);
+            string strError = geoViewerControl1.AddMap(mapcache, maps);
 
-            if (text == null)
+            if (strError == null)
             {
                 geoViewerControl1.ActivePoint(symbolPos0, font0);
                 geoViewerControl1.iLabelHeight = iLabelHeight;
@@ -494,7 +494,7 @@ namespace BraroNix
             {
                 Globals.theApp.bGeoViewer = false;
                 Globals.theApp.ShowWaitCursor(false);
-                Globals.theApp.ShowMessageOk(text);
+                Globals.theApp.ShowMessageOk(strError);
             }
             // The result is whatever bGeoViewer holds; this method only ever sets it to false,
             // when AddMap fails.
@@ -739,7 +739,7 @@ namespace BraroNix
                     bDragDropSymbol = false;
                     // Only the currently marked entry can be dragged. A hit on its label starts a
                     // label drag, and a hit on its symbol starts a symbol drag.
-                    for (int i = 0; i < geoViewerControl1.posPolter1.GetLength(1); i++)
+                    for (int i = 0; i < geoViewerControl1.posPolter1.GetLength(0); i++)
                     {
                         if (iMouseDownX >= geoViewerControl1.posPolter1[i].rect.Left && iMouseDownX <= geoViewerControl1.posPolter1[i].rect.Right &&
                             iMouseDownY >= geoViewerControl1.posPolter1[i].rect.Top && iMouseDownY <= geoViewerControl1.posPolter1[i].rect.Bottom)
@@ -773,7 +773,7 @@ namespace BraroNix
                 }
                 else // click on label activates the pole
                 {
-                    for (int i = 0; i < geoViewerControl1.posPolter1.GetLength(1); i++)
+                    for (int i = 0; i < geoViewerControl1.posPolter1.GetLength(0); i++)
                     {
                         if (iMouseDownX >= geoViewerControl1.posPolter1[i].rect.Left && iMouseDownX <= geoViewerControl1.posPolter1[i].rect.Right &&
                             iMouseDownY >= geoViewerControl1.posPolter1[i].rect.Top && iMouseDownY <= geoViewerControl1.posPolter1[i].rect.Bottom)

@@ -13,7 +13,7 @@ namespace BraroNix
 
         /// <summary>
         /// Runs each time the form is shown. The branch taken depends on which form was active
-        /// before (theApp.oldForm), so returning from a sub-dialog keeps the current record instead
+        /// before (Globals.theApp.oldForm), so returning from a sub-dialog keeps the current record instead
         /// of reinitialising.
         /// </summary>
         public override void InitDialog()
@@ -21,7 +21,7 @@ namespace BraroNix
             base.InitDialog();
             // Returning from pile entry. If the pile is not finished, editing goes on where it
             // stopped. If it was cancelled, the record made for the pile is removed.
-            if (theApp.oldForm == theApp.formPolterKopf || theApp.oldForm == theApp.formPolterSatz)
+            if (Globals.theApp.oldForm == Globals.theApp.formPolterKopf || Globals.theApp.oldForm == Globals.theApp.formPolterSatz)
             {
                 if (!bPolterEnde)
                 {
@@ -41,8 +41,8 @@ namespace BraroNix
                     return;
                 }
             }
-            if (theApp.bFullScreen) Left = 0;
-            if (theApp.oldForm == theApp.formSuche)
+            if (Globals.theApp.bFullScreen) Left = 0;
+            if (Globals.theApp.oldForm == Globals.theApp.formSuche)
             {
                 // Returning from search: show the record the search landed on, unless the search
                 // ended past the last record.
@@ -52,27 +52,27 @@ namespace BraroNix
             else
             {
                 //Big Font
-                lbMembem.Font = new Font(FontFamily.GenericSansSerif, (int)(12 * theApp.fFactorFont), FontStyle.Bold);
-                lbSumbem.Font = new Font(FontFamily.GenericSansSerif, (int)(12 * theApp.fFactorFont), FontStyle.Bold);
+                lbMembem.Font = new Font(FontFamily.GenericSansSerif, (int)(12 * Globals.theApp.fFactorFont), FontStyle.Bold);
+                lbSumbem.Font = new Font(FontFamily.GenericSansSerif, (int)(12 * Globals.theApp.fFactorFont), FontStyle.Bold);
                 Keyboard = Keyboards.keyb_holz;
                 this.CentralField.Focus();
-                theApp.dsLos.Reset("ID_FILE = " + Globals.ID_File);
-                theApp.dsBrennholz.Reset("ID_FILE = " + Globals.ID_File);
-                theApp.dsStiKopf.Reset("ID_FILE = " + Globals.ID_File);
-                theApp.dsPolterKopf.Reset(null);
+                Globals.theApp.dsLos.Reset("ID_FILE = " + Globals.ID_File);
+                Globals.theApp.dsBrennholz.Reset("ID_FILE = " + Globals.ID_File);
+                Globals.theApp.dsStiKopf.Reset("ID_FILE = " + Globals.ID_File);
+                Globals.theApp.dsPolterKopf.Reset(null);
                 // Linear scan for the pile header whose Interne_ID matches the current header. If
                 // none matches, dsPolterSatz keeps its previous filter.
-                while (!theApp.dsPolterKopf.Eof)
+                while (!Globals.theApp.dsPolterKopf.Eof)
                 {
                     // The IDs are compared as formatted strings, not as numbers.
-                    if (theApp.dsPolterKopf.Load("Interne_ID").GetFormatedValue() == theApp.dsKopf.Load("Interne_ID").GetFormatedValue())
+                    if (Globals.theApp.dsPolterKopf.Load("Interne_ID").GetFormatedValue() == Globals.theApp.dsKopf.Load("Interne_ID").GetFormatedValue())
                     {
-                        theApp.dsPolterSatz.Reset("ID_FILE = " + theApp.dsPolterKopf.Identity.ToString());
+                        Globals.theApp.dsPolterSatz.Reset("ID_FILE = " + Globals.theApp.dsPolterKopf.Identity.ToString());
                         break;
                     }
-                    theApp.dsPolterKopf.MoveNext();
+                    Globals.theApp.dsPolterKopf.MoveNext();
                 }
-                if (theApp.oldForm == theApp.formSelLos)
+                if (Globals.theApp.oldForm == Globals.theApp.formSelLos)
                 {
                     SetKeybTexts();
                     // Hilf == 2 means a lot was picked: recalculate from the lot number and go on
@@ -84,7 +84,7 @@ namespace BraroNix
                     }
                     else tbLosnummer_Holz.Focus();
                 }
-                else if (theApp.oldForm == theApp.formLos)
+                else if (Globals.theApp.oldForm == Globals.theApp.formLos)
                 {
                     SetKeybTexts();
                     if (Hilf == 2)
@@ -94,18 +94,18 @@ namespace BraroNix
                     }
                     else tbLosnummer_Holz.Focus();
                 }
-                else if (theApp.oldForm == theApp.formSelWaldort)
+                else if (Globals.theApp.oldForm == Globals.theApp.formSelWaldort)
                 {
                     SetWaldort();
                     SetKeybTexts();
                     this.CentralField.Focus();
                 }
-                else if (theApp.oldForm == theApp.formWaldort)
+                else if (Globals.theApp.oldForm == Globals.theApp.formWaldort)
                 {
                     SetKeybTexts();
                     this.CentralField.Focus();
                 }
-                else if (theApp.oldForm == theApp.formSetHa)
+                else if (Globals.theApp.oldForm == Globals.theApp.formSetHa)
                 {
                     SetKeybTexts();
                     this.CentralField.Focus();
@@ -115,12 +115,12 @@ namespace BraroNix
                     // Full initialisation, used when the form is opened from anywhere other than
                     // the known sub-dialogs.
                     Konfig();
-                    lbUeber.Text = "HAB-Name: " + theApp.dsKopf.Load("Hab_Name").GetFormatedValue().TrimEnd(' ');
+                    lbUeber.Text = "HAB-Name: " + Globals.theApp.dsKopf.Load("Hab_Name").GetFormatedValue().TrimEnd(' ');
                     // HABArt "X" restricts the form to 'NH' records. Sorte and lot number are
                     // locked, and the pile, KlSt, lot-selection and preset-transfer keys are
                     // blanked. Because the keyboard objects are shared, the else branch has to
                     // restore every key this branch clears.
-                    if (theApp.dsKopf.Load("HABArt").GetFormatedValue() == "X")
+                    if (Globals.theApp.dsKopf.Load("HABArt").GetFormatedValue() == "X")
                     {
                         Dataset.Reset("Sorte = 'NH' AND ID_FILE = " + Globals.ID_File);
                         tbSorte.Enabled = false;
@@ -211,7 +211,7 @@ namespace BraroNix
                 else
                     Field("ID_FILE").lVal = Globals.ID_File;
                 tbHolznummer.SetValue((long?)1);
-                if (theApp.dsKopf.Load("HABArt").GetFormatedValue() == "X")
+                if (Globals.theApp.dsKopf.Load("HABArt").GetFormatedValue() == "X")
                 {
                     Field("Sorte").strVal = "NH";
                     Field("Losnummer_Holz").lVal = 996;
@@ -246,7 +246,7 @@ namespace BraroNix
                     tbHolznummer.SetValue( Field("Holznummer").lVal -1);
                 // Length is kept for the next entry only when system Modus is 1. Otherwise it is
                 // cleared like the other measurements.
-                if (theApp.dsSystem.Field("Modus").lVal !=1)
+                if (Globals.theApp.dsSystem.Field("Modus").lVal !=1)
                     tbLaenge.SetValue((long?)null);
                 tbDurchmesser_oR.SetValue((long?)null);
                 tbProduktionsmenge.SetValue((long?)null);
@@ -282,24 +282,24 @@ namespace BraroNix
 
         public void SetWaldort()
         {
-            theApp.dsWaldort.Reset("ID_FILE = " + Globals.ID_File);
-            while (!theApp.dsWaldort.Eof)
+            Globals.theApp.dsWaldort.Reset("ID_FILE = " + Globals.ID_File);
+            while (!Globals.theApp.dsWaldort.Eof)
             {
                 // Finds the forest location whose Waldortnummer equals WO_Index and shows it as
                 // Distrikt-Abteilung-Unterabteilung-Bestand. The Eof check after the loop is true
                 // only when there was no match.
-                if (Field("WO_Index").lVal == theApp.dsWaldort.Load("Waldortnummer").lVal)
+                if (Field("WO_Index").lVal == Globals.theApp.dsWaldort.Load("Waldortnummer").lVal)
                 {
                     tbWaldort.SetValue(
-                        theApp.dsWaldort.Load("Distrikt").GetFormatedValue() + "-" +
-                        theApp.dsWaldort.Load("Abteilung").GetFormatedValue() + "-" +
-                        theApp.dsWaldort.Load("Unterabteilung").GetFormatedValue() + "-" +
-                        theApp.dsWaldort.Load("Bestand").GetFormatedValue());
+                        Globals.theApp.dsWaldort.Load("Distrikt").GetFormatedValue() + "-" +
+                        Globals.theApp.dsWaldort.Load("Abteilung").GetFormatedValue() + "-" +
+                        Globals.theApp.dsWaldort.Load("Unterabteilung").GetFormatedValue() + "-" +
+                        Globals.theApp.dsWaldort.Load("Bestand").GetFormatedValue());
                     break;
                 }
-                theApp.dsWaldort.MoveNext();
+                Globals.theApp.dsWaldort.MoveNext();
             }
-            if (theApp.dsWaldort.Eof)
+            if (Globals.theApp.dsWaldort.Eof)
             {
                 tbWaldort.SetValue("kein Waldort");
             }
@@ -314,7 +314,7 @@ namespace BraroNix
                 this.Focus();
                 // If saving fails, the cursor does not move, so unsaved input is never lost by
                 // navigation.
-                if (!theApp.Abspeichern(this))
+                if (!Globals.theApp.Abspeichern(this))
                     return;
                 // Read comes before SetPrevString so the preview shows the record that was just
                 // saved as the latest entry.
@@ -339,7 +339,7 @@ namespace BraroNix
             if (!Dataset.Bof)
             {
                 this.Focus();
-                if (!theApp.Abspeichern(this))
+                if (!Globals.theApp.Abspeichern(this))
                     return;
                 // The preview is cleared first. If the cursor reaches the first record, no older
                 // entry exists to show.
@@ -384,7 +384,7 @@ namespace BraroNix
             sZelle[9] = Dataset.Load("Rindenabzug").GetNoSpacesValue();
             // Column 10 shows the quantity that matters for this sort type: length, roll length or
             // piece count. Types with no single quantity, such as 128, leave it empty.
-            switch (theApp.GetSorteType(Dataset.Load("Sorte").GetFormatedValue()))
+            switch (Globals.theApp.GetSorteType(Dataset.Load("Sorte").GetFormatedValue()))
             {
                 case 1:
                 case 2:
@@ -457,7 +457,7 @@ namespace BraroNix
             // Each sort type has its own page and starting field. Type 2 disables the production
             // quantity, and only some types switch the length-allocation keyboard. An unknown type
             // keeps page 1 and the field chosen above.
-            switch (theApp.GetSorteType(Field("Sorte").GetFormatedValue()))
+            switch (Globals.theApp.GetSorteType(Field("Sorte").GetFormatedValue()))
             {
                 case 1:
                     Page = 1;

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sense;
-using Sense.Util;
-using Rhc;
 
 namespace BraroNix
 {

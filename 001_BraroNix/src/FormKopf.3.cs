@@ -131,7 +131,7 @@ namespace BraroNix
             this.lbProzent1.Size = new System.Drawing.Size(74, 15);
             this.lbProzent1.Style = Sense.MyLabel.Styles.LabelDb;
             this.lbProzent1.TabIndex = 218;
-            this.lbProzent1.Text = "lbProzent1:";
+            this.lbProzent1.Text = "Flächenanteil:";
             this.lbProzent1.TextAlignment = Resco.Controls.OutlookControls.Alignment.West;
             // 
             // lbProzent2
@@ -147,7 +147,7 @@ namespace BraroNix
             this.lbProzent2.Size = new System.Drawing.Size(74, 15);
             this.lbProzent2.Style = Sense.MyLabel.Styles.LabelDb;
             this.lbProzent2.TabIndex = 218;
-            this.lbProzent2.Text = "lbProzent2:";
+            this.lbProzent2.Text = "%";
             this.lbProzent2.TextAlignment = Resco.Controls.OutlookControls.Alignment.West;
             // 
             // lbHab_Name

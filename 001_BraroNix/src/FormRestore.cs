@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Sense;
+using Resco.Controls;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
 using System.Drawing;
@@ -192,7 +193,7 @@ namespace BraroNix
 				{
 					// The backup of the current data runs while its connection is still open,
 					// before the file is deleted.
-					Globals.theApp.Sichern(true);
+					Globals.theApp.Sichern(true, 0);
 					string strBk = Globals.cfgBackup_Pfad;
 					// Column 0 holds the bare file name added in SetApp.
 					string strQuelle = strBk + "\\" + myGrid1.Rows[myGrid1.ActiveRowIndex][0];

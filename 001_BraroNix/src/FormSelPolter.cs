@@ -10,7 +10,6 @@ namespace BraroNix
   using Outlook = Microsoft.Office.Interop.Outlook;
   using Sense;
   using System.Reflection;
-  using EI.Device;
 
   public class FormSelPolter : FormKeyb
   {

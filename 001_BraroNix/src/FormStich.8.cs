@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using static Globals;
+using static BraroNix.Globals;
 
 namespace BraroNix
 {
@@ -30,7 +30,7 @@ namespace BraroNix
 
             if (Field("Sti_Nummer").lVal == null || Field("Sti_Nummer").lVal == 0)
             {
-                theApp.ShowMessageHard("Stichproben-Nummer fehlt!!!");
+                Globals.theApp.ShowMessageHard("Stichproben-Nummer fehlt!!!");
                 return tbSti_Nummer;
             }
 
@@ -38,7 +38,7 @@ namespace BraroNix
             // already rejected above.
             if (ConvertToInt(Field("Sti_Nummer").lVal) > 99)
             {
-                theApp.ShowMessageHard("Nr darf nur 2-stellig sein!!!");
+                Globals.theApp.ShowMessageHard("Nr darf nur 2-stellig sein!!!");
                 return tbSti_Nummer;
             }
 
@@ -83,7 +83,7 @@ namespace BraroNix
             this.Dataset.Index = aktrec;
             if (bDS == true)
             {
-                theApp.ShowMessageHard("Stichprobennr. existiert bereits!!!");
+                Globals.theApp.ShowMessageHard("Stichprobennr. existiert bereits!!!");
                 return tbSti_Nummer;
             }
 
@@ -97,21 +97,21 @@ namespace BraroNix
 
                 if (Field("Holzart_1").IsEmpty)
                 {
-                    theApp.ShowMessageHard("Holzart fehlt!");
+                    Globals.theApp.ShowMessageHard("Holzart fehlt!");
                     return tbHolzart1;
                 }
                 if (!(Field("Holzart_1").IsEmpty))
                 {
                     if (Array.IndexOf(text_holzart, Field("Holzart_1").GetFormatedValue()) == -1)
                     {
-                        theApp.ShowMessageHard("Holzart unzulässig!");
+                        Globals.theApp.ShowMessageHard("Holzart unzulässig!");
                         return tbHolzart1;
                     }
                     // A species entered without a share fails here, so a species with 0% cannot
                     // slip through.
                     if ((Field("Anteil_Holzart_1").lVal == null) || (Field("Anteil_Holzart_1").lVal == 0))
                     {
-                        theApp.ShowMessageHard("Eingabe fehlt!");
+                        Globals.theApp.ShowMessageHard("Eingabe fehlt!");
                         return tbAnteil_Holzart1;
                     }
                 }
@@ -124,12 +124,12 @@ namespace BraroNix
                 {
                     if (Array.IndexOf(text_holzart, Field("Holzart_2").GetFormatedValue()) == -1)
                     {
-                        theApp.ShowMessageHard("Holzart unzulässig!");
+                        Globals.theApp.ShowMessageHard("Holzart unzulässig!");
                         return tbHolzart2;
                     }
                     if ((Field("Anteil_Holzart_2").lVal == null) || (Field("Anteil_Holzart_2").lVal == 0))
                     {
-                        theApp.ShowMessageHard("Eingabe fehlt!");
+                        Globals.theApp.ShowMessageHard("Eingabe fehlt!");
                         return tbAnteil_Holzart2;
                     }
                 }
@@ -138,12 +138,12 @@ namespace BraroNix
                 {
                     if (Array.IndexOf(text_holzart, Field("Holzart_3").GetFormatedValue()) == -1)
                     {
-                        theApp.ShowMessageHard("Holzart unzulässig!");
+                        Globals.theApp.ShowMessageHard("Holzart unzulässig!");
                         return tbHolzart3;
                     }
                     if ((Field("Anteil_Holzart_3").lVal == null) || (Field("Anteil_Holzart_3").lVal == 0))
                     {
-                        theApp.ShowMessageHard("Eingabe fehlt!");
+                        Globals.theApp.ShowMessageHard("Eingabe fehlt!");
                         return tbAnteil_Holzart3;
                     }
                 }
@@ -152,7 +152,7 @@ namespace BraroNix
                 // + 40 + 0.
                 if (!(ConvertToInt(Field("Anteil_Holzart_1").lVal) + ConvertToInt(Field("Anteil_Holzart_2").lVal) + ConvertToInt(Field("Anteil_Holzart_3").lVal) == 100))
                 {
-                    theApp.ShowMessageHard("Summe der Anteile <> 100%!");
+                    Globals.theApp.ShowMessageHard("Summe der Anteile <> 100%!");
                     return tbAnteil_Holzart1;
                 }
             }
@@ -164,12 +164,12 @@ namespace BraroNix
 
                 if (Field("Holzart").IsEmpty)
                 {
-                    theApp.ShowMessageHard("Holzart fehlt!");
+                    Globals.theApp.ShowMessageHard("Holzart fehlt!");
                     return tbHolzart;
                 }
                 if (Array.IndexOf(text_holzart, Field("Holzart").GetFormatedValue()) == -1)
                 {
-                    theApp.ShowMessageHard("Holzart unzulässig!");
+                    Globals.theApp.ShowMessageHard("Holzart unzulässig!");
                     return tbHolzart;
                 }
             }
@@ -180,7 +180,7 @@ namespace BraroNix
 
             if (Field("Sorte").IsEmpty)
             {
-                theApp.ShowMessageHard("Sorte fehlt!");
+                Globals.theApp.ShowMessageHard("Sorte fehlt!");
                 return tbSorte;
             }
             // Each survey type allows only certain assortments. The codes are compared including
@@ -188,19 +188,19 @@ namespace BraroNix
             if (Hilf == 1)
                 if (Field("Sorte").GetFormatedValue() != "IL")
                 {
-                    theApp.ShowMessageHard("Sorte unzulässig!");
+                    Globals.theApp.ShowMessageHard("Sorte unzulässig!");
                     return tbSorte;
                 }
             if ((Hilf == 2) || (Hilf == 3))
                 if (Field("Sorte").GetFormatedValue() != "L ")
                 {
-                    theApp.ShowMessageHard("Sorte unzulässig!");
+                    Globals.theApp.ShowMessageHard("Sorte unzulässig!");
                     return tbSorte;
                 }
             if (Hilf == 4)
                 if (Field("Sorte").GetFormatedValue() != "S " && Field("Sorte").GetFormatedValue() != "IS")
                 {
-                    theApp.ShowMessageHard("Sorte unzulässig!");
+                    Globals.theApp.ShowMessageHard("Sorte unzulässig!");
                     return tbSorte;
                 }
             // For type 4 "IS" with BH/BA, a mixed quality split (neither 0 nor 100 for O) clears
@@ -216,7 +216,7 @@ namespace BraroNix
             //Check if Verwendungssorte exists
             if (Field("Verwendungssorte").IsEmpty || Array.IndexOf(long_vs_keyb, Field("Verwendungssorte").GetFormatedValue()) == -1)
             {
-                theApp.ShowMessageHard("Verwendungssorte ungültig!!!");
+                Globals.theApp.ShowMessageHard("Verwendungssorte ungültig!!!");
                 return tbVerwendungssorte;
             }
 
@@ -226,13 +226,13 @@ namespace BraroNix
             {
                 if (Field("Sorte").GetFormatedValue() == "IS" && Field("Verwendungssorte").GetFormatedValue() != "PH  " && Field("Verwendungssorte").GetFormatedValue() != "BH  " && Field("Verwendungssorte").GetFormatedValue() != "BA  ")
                 {
-                    theApp.ShowMessageHard("Verwendungssorte ungültig!!!");
+                    Globals.theApp.ShowMessageHard("Verwendungssorte ungültig!!!");
                     return tbVerwendungssorte;
                 }
 
                 if (Field("Sorte").GetFormatedValue() == "S " && Field("Verwendungssorte").GetFormatedValue() != "BH  " && Field("Verwendungssorte").GetFormatedValue() != "VP  " && Field("Verwendungssorte").GetFormatedValue() != "SB  ")
                 {
-                    theApp.ShowMessageHard("Verwendungssorte ungültig!!!");
+                    Globals.theApp.ShowMessageHard("Verwendungssorte ungültig!!!");
                     return tbVerwendungssorte;
                 }
             }
@@ -243,24 +243,24 @@ namespace BraroNix
 
             if (Field("Losnummer_Holz").lVal == null || Field("Losnummer_Holz").lVal == 0)
             {
-                theApp.ShowMessageHard("Los-Nummer ungültig!");
+                Globals.theApp.ShowMessageHard("Los-Nummer ungültig!");
                 return tbLosnummer_Holz;
             }
 
             // The lot must already be saved for this file. After the loop, Eof means no matching
             // lot number was found.
-            theApp.dsLos.Reset("ID_FILE = " + ID_File);
-            while (!theApp.dsLos.Eof)
+            Globals.theApp.dsLos.Reset("ID_FILE = " + ID_File);
+            while (!Globals.theApp.dsLos.Eof)
             {
-                if (theApp.dsLos.Load("Losnummer").lVal == Field("Losnummer_Holz").lVal)
+                if (Globals.theApp.dsLos.Load("Losnummer").lVal == Field("Losnummer_Holz").lVal)
                 {
                     break;
                 }
-                theApp.dsLos.MoveNext();
+                Globals.theApp.dsLos.MoveNext();
             }
-            if (theApp.dsLos.Eof)
+            if (Globals.theApp.dsLos.Eof)
             {
-                theApp.ShowMessageHard("Los nicht gespeichert! Bitte eintragen!");
+                Globals.theApp.ShowMessageHard("Los nicht gespeichert! Bitte eintragen!");
                 return tbLosnummer_Holz;
             }
 
@@ -270,12 +270,12 @@ namespace BraroNix
 
             if (Field("Wer").lVal == null)
             {
-                theApp.ShowMessageHard("Eingabe fehlt!", 1, 150);
+                Globals.theApp.ShowMessageHard("Eingabe fehlt!", 1, 150);
                 return tbWer;
             }
             if (Field("Wie").lVal == null)
             {
-                theApp.ShowMessageHard("Eingabe fehlt!", 1, 150);
+                Globals.theApp.ShowMessageHard("Eingabe fehlt!", 1, 150);
                 return tbWie;
             }
             // Encodes the pair as Wer*10+Wie and allows only the listed pairs. For example Wer=3,
@@ -292,7 +292,7 @@ namespace BraroNix
             { }
             else
             {
-                theApp.ShowMessageHard("Kombination unzulässig!", 1, 150);
+                Globals.theApp.ShowMessageHard("Kombination unzulässig!", 1, 150);
                 return tbWer;
             }
 
@@ -301,15 +301,15 @@ namespace BraroNix
             //*********************
 
             Field("Summe_Anteil_Gueten").lVal = 0;
-            if (Field("Anteil_Guete_N").lVal != null) Field("Summe_Anteil_Gueten").lVal = theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + theApp.ConvertToInt(Field("Anteil_Guete_N").lVal);
-            if (Field("Anteil_Guete_F").lVal != null) Field("Summe_Anteil_Gueten").lVal = theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + theApp.ConvertToInt(Field("Anteil_Guete_F").lVal);
-            if (Field("Anteil_Guete_K").lVal != null) Field("Summe_Anteil_Gueten").lVal = theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + theApp.ConvertToInt(Field("Anteil_Guete_K").lVal);
-            if (Field("Anteil_Guete_O").lVal != null) Field("Summe_Anteil_Gueten").lVal = theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + theApp.ConvertToInt(Field("Anteil_Guete_O").lVal);
-            if (Field("Anteil_Guete_5").lVal != null) Field("Summe_Anteil_Gueten").lVal = theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + theApp.ConvertToInt(Field("Anteil_Guete_5").lVal);
+            if (Field("Anteil_Guete_N").lVal != null) Field("Summe_Anteil_Gueten").lVal = Globals.theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + Globals.theApp.ConvertToInt(Field("Anteil_Guete_N").lVal);
+            if (Field("Anteil_Guete_F").lVal != null) Field("Summe_Anteil_Gueten").lVal = Globals.theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + Globals.theApp.ConvertToInt(Field("Anteil_Guete_F").lVal);
+            if (Field("Anteil_Guete_K").lVal != null) Field("Summe_Anteil_Gueten").lVal = Globals.theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + Globals.theApp.ConvertToInt(Field("Anteil_Guete_K").lVal);
+            if (Field("Anteil_Guete_O").lVal != null) Field("Summe_Anteil_Gueten").lVal = Globals.theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + Globals.theApp.ConvertToInt(Field("Anteil_Guete_O").lVal);
+            if (Field("Anteil_Guete_5").lVal != null) Field("Summe_Anteil_Gueten").lVal = Globals.theApp.ConvertToInt(Field("Summe_Anteil_Gueten").lVal) + Globals.theApp.ConvertToInt(Field("Anteil_Guete_5").lVal);
 
             if (Field("Summe_Anteil_Gueten").lVal != 100)
             {
-                theApp.ShowMessageHard("Summe der Qualitätsanteile <> 100%!");
+                Globals.theApp.ShowMessageHard("Summe der Qualitätsanteile <> 100%!");
                 return tbAnteil_Guete_N;
             }
 
@@ -318,7 +318,7 @@ namespace BraroNix
             {
                 if (!((Field("Anteil_Guete_5").lVal == null) || (Field("Anteil_Guete_5").lVal == 0) || (Field("Anteil_Guete_5").lVal == 100)))
                 {
-                    theApp.ShowMessageHard("nur Qualität N/F/K oder O erlaubt!");
+                    Globals.theApp.ShowMessageHard("nur Qualität N/F/K oder O erlaubt!");
                     return tbAnteil_Guete_N;
                 }
             }
@@ -328,7 +328,7 @@ namespace BraroNix
                 if ((Field("Sorte").GetFormatedValue() == "S " || Field("Sorte").GetFormatedValue() == "IS") && (Field("Verwendungssorte").GetFormatedValue() == "BH  " || Field("Verwendungssorte").GetFormatedValue() == "BA  "))
                     if (!(Field("Anteil_Guete_5").lVal == 100))
                     {
-                        theApp.ShowMessageHard("nur Qualität O erlaubt!");
+                        Globals.theApp.ShowMessageHard("nur Qualität O erlaubt!");
                         return tbAnteil_Guete_5;
                     }
 
@@ -336,7 +336,7 @@ namespace BraroNix
                 if (Field("Verwendungssorte").GetFormatedValue() == "PH  ")
                     if (ConvertToInt(Field("Anteil_Guete_5").lVal) != 0)
                     {
-                        theApp.ShowMessageHard("Qualität 'O' nicht erlaubt bei VS=PH!");
+                        Globals.theApp.ShowMessageHard("Qualität 'O' nicht erlaubt bei VS=PH!");
                         return tbAnteil_Guete_5;
                     }
 
@@ -344,7 +344,7 @@ namespace BraroNix
             if (!(Hilf == 1))
                 if ((Field("Bestelllaenge").lVal == null || (Field("Bestelllaenge").lVal < 200) || (Field("Bestelllaenge").lVal > 680)))
                 {
-                    theApp.ShowMessageHard("Bestelllänge unzulässig!");
+                    Globals.theApp.ShowMessageHard("Bestelllänge unzulässig!");
                     return tbBestelllaenge;
                 }
 
@@ -356,7 +356,7 @@ namespace BraroNix
                     if (!bPlausi3)
                     {
                         bPlausi3 = true;
-                        theApp.ShowMessageSoft("Achtung! Die Vermessung von Längen > 4 m im Sektionsraummaß ist unzulässig. Wollen Sie trotzdem fortfahren?");
+                        Globals.theApp.ShowMessageSoft("Achtung! Die Vermessung von Längen > 4 m im Sektionsraummaß ist unzulässig. Wollen Sie trotzdem fortfahren?");
                         return tbBestelllaenge;
                     }
             }
@@ -367,13 +367,13 @@ namespace BraroNix
 
             if (Field("Holzschaden_Code1").lVal != null && Field("Holzschaden_Code1").lVal != 0 && (Array.IndexOf(long_holzschaden, Field("Holzschaden_Code1").lVal) == -1))
             {
-                theApp.ShowMessageHard("Holzschaden 1 unzulässig!");
+                Globals.theApp.ShowMessageHard("Holzschaden 1 unzulässig!");
                 return tbHolzschaden_Code1;
             }
 
             if ((Field("Holzschaden_Code2").lVal != null && Field("Holzschaden_Code2").lVal != 0) && (Array.IndexOf(long_holzschaden, Field("Holzschaden_Code2").lVal) == -1))
             {
-                theApp.ShowMessageHard("Holzschaden 2 unzulässig!");
+                Globals.theApp.ShowMessageHard("Holzschaden 2 unzulässig!");
                 return tbHolzschaden_Code2;
             }
 
@@ -381,7 +381,7 @@ namespace BraroNix
             // codes get compared.
             if (((Field("Holzschaden_Code1").lVal != null && Field("Holzschaden_Code1").lVal != 0) && Field("Holzschaden_Code1").lVal == Field("Holzschaden_Code2").lVal))
             {
-                theApp.ShowMessageHard("Holzschaden 1 und 2 identisch!");
+                Globals.theApp.ShowMessageHard("Holzschaden 1 und 2 identisch!");
                 return tbHolzschaden_Code2;
             }
 
@@ -389,19 +389,19 @@ namespace BraroNix
             if ((Field("Holzschaden_Code1").lVal == null || Field("Holzschaden_Code1").lVal == 0) &&
                 (Field("Holzschaden_Code2").lVal != null && Field("Holzschaden_Code2").lVal != 0))
             {
-                theApp.ShowMessageHard("Holzschaden 2 unzulässig!");
+                Globals.theApp.ShowMessageHard("Holzschaden 2 unzulässig!");
                 return tbHolzschaden_Code2;
             }
 
             if ((Field("BHD_Gruppe").lVal == null || Field("BHD_Gruppe").lVal == 0) || (Array.IndexOf(long_bhd, Field("BHD_Gruppe").lVal) == -1))
             {
-                theApp.ShowMessageHard("BHD-Gruppe unzulässig!");
+                Globals.theApp.ShowMessageHard("BHD-Gruppe unzulässig!");
                 return tbBHD_Gruppe;
             }
 
             if ((Field("MBT_Befahrbarkeit").IsEmpty) || (Array.IndexOf(long_bef, Field("MBT_Befahrbarkeit").GetFormatedValue()) == -1))
             {
-                theApp.ShowMessageHard("Befahrbarkeit ungültig!");
+                Globals.theApp.ShowMessageHard("Befahrbarkeit ungültig!");
                 return tbMBT_Befahrbarkeit;
             }
 
@@ -409,7 +409,7 @@ namespace BraroNix
             {
                 if ((Field("Laengenaushaltung").IsEmpty) || (Array.IndexOf(long_la, Field("Laengenaushaltung").GetFormatedValue()) == -1))
                 {
-                    theApp.ShowMessageHard("Längenaushaltung unzulässig!");
+                    Globals.theApp.ShowMessageHard("Längenaushaltung unzulässig!");
                     return tbLaengenaushaltung;
                 }
             }
@@ -417,19 +417,19 @@ namespace BraroNix
             {
                 if (Field("Abstand").lVal == null || Field("Abstand").lVal == 0)
                 {
-                    theApp.ShowMessageHard("Eingabe fehlt!");
+                    Globals.theApp.ShowMessageHard("Eingabe fehlt!");
                     return tbAbstand;
                 }
                 if ((Field("Laengenaushaltung").IsEmpty) || (Array.IndexOf(lah_l, Field("Laengenaushaltung").GetFormatedValue()) == -1))
                 {
-                    theApp.ShowMessageHard("Längenaushaltung unzulässig!");
+                    Globals.theApp.ShowMessageHard("Längenaushaltung unzulässig!");
                     return tbLaengenaushaltung;
                 }
             }
 
             if (Field("WO_Index").lVal == null || Field("WO_Index").lVal == 0)
             {
-                theApp.ShowMessageHard("Waldort fehlt!");
+                Globals.theApp.ShowMessageHard("Waldort fehlt!");
                 return tbSti_Nummer;
             }
 
@@ -448,7 +448,7 @@ namespace BraroNix
                 (Field("Sti_Name").GetFormatedValue().IndexOf('\'') >= 0)
                 )
             {
-                theApp.ShowMessageHard("Im Stichprobennamen befindet sich ein unerlaubtes Zeichen!");
+                Globals.theApp.ShowMessageHard("Im Stichprobennamen befindet sich ein unerlaubtes Zeichen!");
                 return tbSti_Name;
             }
 
@@ -472,51 +472,51 @@ namespace BraroNix
             }
 
             //test Losart vs probeart
-            theApp.dsLos.MoveFirst();
-            while (!theApp.dsLos.Eof)
+            Globals.theApp.dsLos.MoveFirst();
+            while (!Globals.theApp.dsLos.Eof)
             {
-                if (theApp.dsLos.Load("Losnummer").lVal == Field("Losnummer_Holz").lVal)
+                if (Globals.theApp.dsLos.Load("Losnummer").lVal == Field("Losnummer_Holz").lVal)
                 {
-                    if (theApp.dsLos.Load("Los_Typ").IsEmpty)
+                    if (Globals.theApp.dsLos.Load("Los_Typ").IsEmpty)
                     {
                         // Read switches the lot record to editing before the type is written and
                         // saved.
-                        theApp.dsLos.Read();
-                        theApp.dsLos.Field("Los_Typ").strVal = text_ht;
-                        theApp.dsLos.SaveDs();
+                        Globals.theApp.dsLos.Read();
+                        Globals.theApp.dsLos.Field("Los_Typ").strVal = text_ht;
+                        Globals.theApp.dsLos.SaveDs();
                     }
                     else
-                        if (theApp.dsLos.Load("Los_Typ").GetNoSpacesValue() != text_ht)
+                        if (Globals.theApp.dsLos.Load("Los_Typ").GetNoSpacesValue() != text_ht)
                     {
-                        theApp.ShowMessageHard("Aufnahmeverfahren in diesem Los nicht zulässig!");
+                        Globals.theApp.ShowMessageHard("Aufnahmeverfahren in diesem Los nicht zulässig!");
                         return tbLosnummer_Holz;
                     }
 
                     // Each survey type needs a matching measurement method on the lot: 11 for type
                     // 4, 21 for types 1 and 2, 22 for type 3.
                     if (Hilf == 4)
-                        if (!(ConvertToLong(theApp.dsLos.Load("Ermittlungsart_PM").lVal) == 11))
+                        if (!(ConvertToLong(Globals.theApp.dsLos.Load("Ermittlungsart_PM").lVal) == 11))
                         {
-                            theApp.ShowMessageHard("Art der Maßermittlung in diesem Los nicht zulässig!");
+                            Globals.theApp.ShowMessageHard("Art der Maßermittlung in diesem Los nicht zulässig!");
                             return tbLosnummer_Holz;
                         }
 
                     if (Hilf == 1 || Hilf == 2)
-                        if (!(ConvertToLong(theApp.dsLos.Load("Ermittlungsart_PM").lVal) == 21))
+                        if (!(ConvertToLong(Globals.theApp.dsLos.Load("Ermittlungsart_PM").lVal) == 21))
                         {
-                            theApp.ShowMessageHard("Art der Maßermittlung in diesem Los nicht zulässig!");
+                            Globals.theApp.ShowMessageHard("Art der Maßermittlung in diesem Los nicht zulässig!");
                             return tbLosnummer_Holz;
                         }
                     if (Hilf == 3)
-                        if (!(ConvertToLong(theApp.dsLos.Load("Ermittlungsart_PM").lVal) == 22))
+                        if (!(ConvertToLong(Globals.theApp.dsLos.Load("Ermittlungsart_PM").lVal) == 22))
                         {
-                            theApp.ShowMessageHard("Art der Maßermittlung in diesem Los nicht zulässig!");
+                            Globals.theApp.ShowMessageHard("Art der Maßermittlung in diesem Los nicht zulässig!");
                             return tbLosnummer_Holz;
                         }
 
                     break;
                 }
-                theApp.dsLos.MoveNext();
+                Globals.theApp.dsLos.MoveNext();
             }
 
             //********************
@@ -529,7 +529,7 @@ namespace BraroNix
                     if (!bPlausi2)
                     {
                         bPlausi2 = true;
-                        theApp.ShowMessageSoft("Gesamtstück eingeben?");
+                        Globals.theApp.ShowMessageSoft("Gesamtstück eingeben?");
                         return tbGes_Stueckzahl;
                     }
                 }
@@ -538,15 +538,15 @@ namespace BraroNix
             // Polternummer
             //********************
 
-            if (theApp.ConvertToLong(Field("Polter_Nr").lVal) == 0)
+            if (Globals.theApp.ConvertToLong(Field("Polter_Nr").lVal) == 0)
             {
                 // A missing pile number is allowed only after the user confirms. Zero skips all
                 // the pile checks below.
-                if (theApp.ShowMessageYesNo("Polternummer fehlt, trotzdem speichern?") == DialogResult.No)
+                if (Globals.theApp.ShowMessageYesNo("Polternummer fehlt, trotzdem speichern?") == DialogResult.No)
                     return tbPolterNr;
             }
 
-            if (theApp.ConvertToLong(Field("Polter_Nr").lVal) > 0)
+            if (Globals.theApp.ConvertToLong(Field("Polter_Nr").lVal) > 0)
             {
                 aktrec = this.Dataset.Index;
                 // The unit string is padded like the stored P_einheit_kurz. Type 4 is measured in
@@ -554,42 +554,42 @@ namespace BraroNix
                 string hilf_eh = "fm oR ";
                 if (Field("Sti_Type").lVal == 4)
                     hilf_eh = "rm mR ";
-                theApp.dsHolz.MoveFirst();
-                while (!theApp.dsHolz.Eof)
+                Globals.theApp.dsHolz.MoveFirst();
+                while (!Globals.theApp.dsHolz.Eof)
                 {
                     // A pile number may appear only once per lot in the timber records, and only
                     // with one unit across all lots.
-                    if (theApp.dsHolz.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal
-                        && theApp.dsHolz.Load("Losnummer_Holz").lVal == Field("Losnummer_Holz").lVal)
+                    if (Globals.theApp.dsHolz.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal
+                        && Globals.theApp.dsHolz.Load("Losnummer_Holz").lVal == Field("Losnummer_Holz").lVal)
                     {
-                        theApp.ShowMessageOk("Polternummer in diesem Los bereits verwendet, bitte ändern!");
+                        Globals.theApp.ShowMessageOk("Polternummer in diesem Los bereits verwendet, bitte ändern!");
                         this.Dataset.Index = aktrec;
                         return tbPolterNr;
                     }
-                    if (theApp.dsHolz.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal)
-                        if (theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue() != hilf_eh)
+                    if (Globals.theApp.dsHolz.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal)
+                        if (Globals.theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue() != hilf_eh)
                         {
-                            theApp.ShowMessageOk("Polternummer existiert in Los '" + theApp.dsHolz.Load("Losnummer_Holz").GetNoSpacesValue() + "' mit unterschiedlicher Einheit, bitte ändern!");
+                            Globals.theApp.ShowMessageOk("Polternummer existiert in Los '" + Globals.theApp.dsHolz.Load("Losnummer_Holz").GetNoSpacesValue() + "' mit unterschiedlicher Einheit, bitte ändern!");
                             this.Dataset.Index = aktrec;
                             return tbPolterNr;
                         }
 
-                    theApp.dsHolz.MoveNext();
+                    Globals.theApp.dsHolz.MoveNext();
                 }
                 // Firewood records share the pile numbering, so they must use the same unit.
-                theApp.dsBrennholz.MoveFirst();
-                while (!theApp.dsBrennholz.Eof)
+                Globals.theApp.dsBrennholz.MoveFirst();
+                while (!Globals.theApp.dsBrennholz.Eof)
                 {
-                    if (theApp.dsBrennholz.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal)
+                    if (Globals.theApp.dsBrennholz.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal)
                     {
-                        if (theApp.dsBrennholz.Load("P_einheit_kurz").GetFormatedValue() != hilf_eh)
+                        if (Globals.theApp.dsBrennholz.Load("P_einheit_kurz").GetFormatedValue() != hilf_eh)
                         {
-                            theApp.ShowMessageOk("Polternummer existiert in Los '" + theApp.dsBrennholz.Load("Losnummer_Holz").GetNoSpacesValue() + "' mit unterschiedlicher Einheit, bitte ändern!");
+                            Globals.theApp.ShowMessageOk("Polternummer existiert in Los '" + Globals.theApp.dsBrennholz.Load("Losnummer_Holz").GetNoSpacesValue() + "' mit unterschiedlicher Einheit, bitte ändern!");
                             return tbPolterNr;
                         }
                     }
 
-                    theApp.dsBrennholz.MoveNext();
+                    Globals.theApp.dsBrennholz.MoveNext();
                 }
                 // Also check the other samples in this file, every type included. The current
                 // record is skipped by its identity.
@@ -602,7 +602,7 @@ namespace BraroNix
                         if (this.Dataset.Load("Polter_Nr").lVal == Field("Polter_Nr").lVal
                             && this.Dataset.Load("Losnummer_Holz").lVal == Field("Losnummer_Holz").lVal)
                         {
-                            theApp.ShowMessageOk("Polternummer in diesem Los bereits verwendet, bitte ändern!");
+                            Globals.theApp.ShowMessageOk("Polternummer in diesem Los bereits verwendet, bitte ändern!");
                             // Every early return puts the form's filter and cursor back first,
                             // just as the normal path does after the loop.
                             this.Dataset.Reset("ID_FILE = " + ID_File + " AND Sti_Type = " + Hilf);
@@ -616,7 +616,7 @@ namespace BraroNix
                                 hilf_eh2 = "rm mR ";
                             if (hilf_eh2 != hilf_eh)
                             {
-                                theApp.ShowMessageOk("Polternummer existiert in Los '" + this.Dataset.Load("Losnummer_Holz").GetNoSpacesValue() + "' mit unterschiedlicher Einheit, bitte ändern!");
+                                Globals.theApp.ShowMessageOk("Polternummer existiert in Los '" + this.Dataset.Load("Losnummer_Holz").GetNoSpacesValue() + "' mit unterschiedlicher Einheit, bitte ändern!");
                                 this.Dataset.Reset("ID_FILE = " + ID_File + " AND Sti_Type = " + Hilf);
                                 this.Dataset.Index = aktrec;
                                 return tbPolterNr;
@@ -635,11 +635,11 @@ namespace BraroNix
 
             if (!this.Dataset.Eof)
             {
-                long alt_polter = theApp.ConvertToLong(this.Dataset.Load("Polter_Nr").lVal);
-                long alt_wp_nummer = theApp.ConvertToLong(this.Dataset.Load("Losnummer_Holz").lVal);
-                long neues_polter = theApp.ConvertToLong(Field("Polter_Nr").lVal);
-                long neues_wp_nummer = theApp.ConvertToLong(Field("Losnummer_Holz").lVal);
-                theApp.PolterAktualisieren(alt_polter, alt_wp_nummer, neues_polter, neues_wp_nummer, false, false, false);
+                long alt_polter = Globals.theApp.ConvertToLong(this.Dataset.Load("Polter_Nr").lVal);
+                long alt_wp_nummer = Globals.theApp.ConvertToLong(this.Dataset.Load("Losnummer_Holz").lVal);
+                long neues_polter = Globals.theApp.ConvertToLong(Field("Polter_Nr").lVal);
+                long neues_wp_nummer = Globals.theApp.ConvertToLong(Field("Losnummer_Holz").lVal);
+                Globals.theApp.PolterAktualisieren(alt_polter, alt_wp_nummer, neues_polter, neues_wp_nummer, false, false, false);
             }
 
             return null;

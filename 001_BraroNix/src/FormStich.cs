@@ -247,13 +247,13 @@ namespace BraroNix
             this.tbLaengenaushaltung.SetProperties(this.Dataset.Field("Laengenaushaltung"), 1u, Keyboards.keyb_lah_il, (MyLabel)null, (TextBoxDb)null, 39);
             // The location is not taken from the dataset but gets its own text field of up to 100
             // characters, so whatever is typed here lives only in this box.
-            this.tbWaldort.SetProperties(new ClassDbField("Waldort", ValidationType.VT_TEXT, 100, 0), 1u, (ClassKeyboard)null, this.lbWaldort, (TextBoxDb)null, 40);
+            this.tbWaldort.SetProperties(new ClassDbField("Waldort", Sense.ValidationType.VT_TEXT, 100, 0), 1u, (ClassKeyboard)null, this.lbWaldort, (TextBoxDb)null, 40);
             // The name box refers back to tbSti_Nummer as its linked box, and so does tbVorbel
             // below.
             this.tbSti_Name.SetProperties(this.Dataset.Field("Sti_Name"), 1u, Keyboards.keyb_alpha, this.lbSti_Name, this.tbSti_Nummer, 41);
             // Vorbel is a standalone one digit number field built here rather than read from the
             // dataset.
-            ClassDbField nd = new ClassDbField("Vorbel", ValidationType.VT_NUM, 1, 0, 0);
+            ClassDbField nd = new ClassDbField("Vorbel", Sense.ValidationType.VT_NUM, 1, 0, 0);
             this.tbVorbel.SetProperties(nd, 32768u, (ClassKeyboard)null, (MyLabel)null, this.tbSti_Nummer, 42);
             // No box is set as the central field of this form.
             this.CentralField = (TextBoxDb)null;

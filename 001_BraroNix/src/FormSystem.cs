@@ -1,5 +1,4 @@
 using System;
-using System.Device.Location;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Threading;

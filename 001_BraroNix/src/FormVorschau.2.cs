@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using Resco.Controls.CommonControls;
 using Resco.Controls.SmartGrid;
-using Sense.Db;
-using Sense.Station.GpsReceiver;
 
 namespace BraroNix
 {

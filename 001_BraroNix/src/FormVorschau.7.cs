@@ -5,7 +5,6 @@ using System.Globalization;
 using Sense;
 using Resco.Controls;
 using Resco.ScrollBar;
-using RhAllgVb;
 namespace BraroNix
 {
     public partial class FormVorschau: FormKeyb
