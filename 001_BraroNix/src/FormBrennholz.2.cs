@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
-using Resco.Data.SQLite;
-using Resco.Drawing;
 using Sense;
 
 namespace BraroNix

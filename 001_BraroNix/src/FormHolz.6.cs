@@ -1,4 +1,3 @@
-using RescoCIApp.Administration;
 using Sense;
 using System;
 using System.IO.Ports;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Resco.Controls.AdvancedComboBox;
 using Resco.Controls.CommonControls;
 using Resco.Controls.SmartGrid;
 using Sense;

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Resco.Controls.OutlookControls;
-using Resco.Controls.AdvancedTree;
 
-using Resco.Data.SQLite;
-using Resco.Data.SmartClasses;
 
 using GeoViewer;
 using System.IO;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Sense;
-using Resco.Controls.AdvancedComboBox;
 using Resco.Controls.CommonControls;
 using BraroNix.Forms.AuszahlungsMittel;
 using System.Data;

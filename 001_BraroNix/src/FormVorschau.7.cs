@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using Sense;
 using Resco.Controls;
-using Resco.ScrollBar;
 namespace BraroNix
 {
     public partial class FormVorschau: FormKeyb

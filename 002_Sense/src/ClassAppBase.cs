@@ -13,7 +13,9 @@ namespace Sense
         public enum Orientation
         {
             Hoch,
-            Quer
+            Quer,
+            portrait = Hoch,
+            Landscape = Quer
         };
 
         // Verschiedenes ==========================================================
@@ -730,7 +732,7 @@ namespace Sense
         /// </summary>
         /// <param name="text"></param>
         /// <returns></returns>
-        public DialogResult ShowMessage3Buttons(string text, string button1, string button2, string button3, int iFocus)
+        public DialogResult ShowMessage3Buttons(string text, string button1, string button2, string button3, int iFocus = 1)
         {
             using (form3Question = new Form3Question(this, GetKonfigString("Allgemein", "Auswahl")
                  , text
@@ -927,7 +929,7 @@ namespace Sense
         /// <summary>
         /// ShowMessageHard
         /// </summary>
-        public void ShowMessageHard(string text, int x, int y)
+        public void ShowMessageHard(string text, int x = 1, int y = 1)
         {
             // formMessage is created in InitApp, so these calls require InitApp to have run first.
             formMessage.Show(text, activeForm, x, y);
@@ -937,7 +939,7 @@ namespace Sense
         /// <summary>
         /// ShowMessageSoft
         /// </summary>
-        public void ShowMessageSoft(string text, int x, int y)
+        public void ShowMessageSoft(string text, int x = 1, int y = 1)
         {
             formMessage.Show(text, activeForm, x, y);
             PlaySoft();
@@ -946,7 +948,7 @@ namespace Sense
         /// <summary>
         /// Speichern 
         /// </summary>
-        public void ShowMessageStore(string text, int x, int y)
+        public void ShowMessageStore(string text, int x = 1, int y = 1)
         {
             formMessage.Show(text, activeForm, x, y);
             PlaySoft();

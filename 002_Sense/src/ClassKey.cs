@@ -140,6 +140,17 @@ namespace Sense
 			SetFlags();
 		}
 
+		// Without flags the key gets the large font of the keys beside it.
+		public ClassKey(int x, int y, int cx, int cy, string key_text1, string key_text2)
+			: this(x, y, cx, cy, key_text1, key_text2, (int)KeyFlags.FontLarge, null)
+		{
+		}
+
+		public ClassKey(int x, int y, int cx, int cy, string key_text1, string control_id, string jump_id)
+			: this(x, y, cx, cy, key_text1, control_id, jump_id, (int)KeyFlags.FontLarge, null)
+		{
+		}
+
 		public ClassKey(int x, int y, int cx, int cy, string key_text1, string key_text2, int keyflags, Font keyfont, Color keytextcolor, Color keybgrcolor, Color keybgrcolor2, params Bitmap[] bitmap)
 		{
 			Left = x;

@@ -82,6 +82,11 @@ namespace Sense
             this.InitTimer();
         }
 
+        public ClassKeyboard(ClassAppBase app, int x, int y, int cx, int cy, ClassKey[] keys_array)
+            : this(app, x, y, cx, cy, keys_array, null)
+        {
+        }
+
         /// <summary>
         /// Paging keyboard whose index keys write numeric values from key_long_array into the
         /// control named by 'control'; the text-value array stays null so only the numeric branch
@@ -404,7 +409,7 @@ namespace Sense
 										// PressedKey is cleared before the click because
 										// PerformClick may replace or repaint this keyboard.
 										this.PressedKey = -1;
-										((ButtonKeyb)v).PerformClick();
+										((MyButton)v).PerformClick();
 									}
 									// The text-box branch reads keys[PressedKey], so it depends on
 									// PressedKey still being set.

@@ -245,7 +245,10 @@ namespace Sense
 		#region GetBatteryPercent
 		public int GetBatteryPercent() 
 		{
-			PowerStatus power = SystemInformation.PowerStatus;
+			PowerStatus power;
+			// Mono has no PowerStatus: with no known battery level the bar is hidden.
+			try { power = SystemInformation.PowerStatus; }
+			catch (NotImplementedException) { progressBar1.Visible = false; return 0; }
 			// BatteryLifePercent is a fraction and the cast truncates, e.g. 0.875 gives 87.
 			return (int) (power.BatteryLifePercent*100);
 		}

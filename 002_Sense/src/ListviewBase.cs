@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Xml;
 using System.Windows.Forms;
-using Resco.SmartGrid;
 
 namespace Sense
 {
@@ -224,7 +223,7 @@ namespace Sense
             }
             return true;
         }
-        public void Reset(string condition)
+        public void Reset(string condition = null)
         {
 
             if (!TestTable()) return;

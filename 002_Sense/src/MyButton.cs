@@ -78,6 +78,14 @@ namespace Sense
             set { this.style = value; }
         }        
 
+        /// <summary>
+        /// Designer name for Style 3, the dialog button look.
+        /// </summary>
+        public static class TyStyle
+        {
+            public const int Ok = 3;
+        }
+
         public bool Active
         {
             get { return this.active; }

@@ -39,5 +39,21 @@ namespace Sense
 			get { return style; }
 			set { style = value; }
 		}
+
+		/// <summary>
+		/// Designer names for Style (labels 0..3 in the app's arrays).
+		/// </summary>
+		public static class Styles
+		{
+			public const int LabelDb = 1;
+			public const int Normal = 1;
+			public const int TextDb = 3;
+		}
+
+		public static class enumStyle
+		{
+			public const int LabelNormal = 1;
+			public const int Rechteck = 3;
+		}
 	}
 }

@@ -13,6 +13,10 @@ namespace Sense
         f_123,
         f_abc,
         f_abc0,
-        f_frage
+        f_frage,
+        // Set under the first name, searched under the second (next empty required field).
+        Required, MustFillLater = Required,
+        DB, Full = DB,
+        None = f_none
     }
 }

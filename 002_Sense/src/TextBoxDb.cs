@@ -883,6 +883,14 @@ namespace Sense
 		}
 
 
+		/// <summary>
+		/// Designer name for Style (text boxes 0..1 in the app's arrays).
+		/// </summary>
+		public static class Styles
+		{
+			public const int Numeric = 0;
+		}
+
 		TestFlags fieldtest;
 		bool fieldpreset;
 		public TestFlags FieldTest {
