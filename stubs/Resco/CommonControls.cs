@@ -35,6 +35,13 @@ namespace Resco.Controls.CommonControls
             }
         }
 
+        /// <summary>Setting the text keeps the caret where it was, capped at the new length.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { int pos = SelectionStart; base.Text = value; SelectionStart = Math.Min(pos, TextLength); }
+        }
+
         public bool BorderShadow { get; set; }
         public int BorderCornerSize { get; set; }
         public int ButtonSpace { get; set; }
