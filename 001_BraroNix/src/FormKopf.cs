@@ -216,9 +216,9 @@ namespace BraroNix
                 }
             }
 
-            // Page 4 only returns focus to Einschlagsursache, and page 1 advances to page 2. Any
+            // Page 32 (share entry) only returns focus to Einschlagsursache, and page 1 advances to page 2. Any
             // other page saves the header.
-            if (Page == 4)
+            if (Page == 32)
             {
                 tbEinschlagsursache.Focus();
             }
