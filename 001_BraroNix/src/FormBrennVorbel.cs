@@ -27,7 +27,7 @@ namespace BraroNix
             lbUeber.Bounds = new Rectangle(0, 0, 800, 30);
             tbFelder = FormVorbel.FelderAnlegen(this, strFelder,
                 new string[] { "HA", "SO", "VS", "QU", "wer", "wie", "BHD", "Bef.", "LAH", "HS1", "HS2", "A.Maß", "Brutto/Eh", "Bemerkung" },
-                new int[] { 80, 80, 80, 80, 80, 80, 80, 80, 80, 80, 80, 80, 120, 600 },
+                new int[] { 80, 80, 80, 80, 80, 80, 80, 80, 80, 80, 80, 80, 120, 520 },
                 new ClassKeyboard[] { Keyboards.keyb_holzart, Keyboards.keyb_stich_so, Keyboards.keyb_vs, Keyboards.keyb_guete, Keyboards.keyb_wer, Keyboards.keyb_wie, Keyboards.keyb_bhd,
                     Keyboards.keyb_bef, null, Keyboards.keyb_holzschaden1, Keyboards.keyb_holzschaden2, Keyboards.keyb_amass, null, Keyboards.keyb_alpha });
         }
@@ -66,7 +66,8 @@ namespace BraroNix
         {
             lbUeber.Text = "Brennholzvorbelegung " + (Dataset.Eof ? "(neu)" : (Dataset.Index + 1) + " von " + Dataset.RecordCount);
             Calc("Sorte");
-            tbFelder[0].Focus();
+            // LAH hat keine eigene Tastatur, so steht die Vorbelegungstastatur bereit.
+            tbFelder[8].Focus();
         }
 
         public override void Read()

@@ -303,6 +303,7 @@ namespace BraroNix
                 if (Globals.theApp.oldForm == Globals.theApp.formHolz || Globals.theApp.oldForm == Globals.theApp.formStich || Globals.theApp.oldForm == Globals.theApp.formStiEingabe
                         || Globals.theApp.oldForm == Globals.theApp.formSektionEingabe)
                 {
+                    Globals.theApp.formSelDsg.iPage = 0;
                     if (lProductionsmenge != 0)
                     {
                         tbProduktionsmenge.SetValue((long?)lProductionsmenge);

@@ -66,6 +66,7 @@ namespace BraroNix
             this.lbEmail.Name = "lbEmail";
             this.lbEmail.Text = "E-Mail:";
             this.tbEmail.Name = "tbEmail";
+            this.tbEmail.TabStop = false;
             this.Controls.Add(this.lbUeber);
             this.Controls.Add(this.lbEmail);
             this.Controls.Add(this.tbEmail);

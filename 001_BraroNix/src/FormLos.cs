@@ -54,36 +54,36 @@ namespace BraroNix
             Dataset = Globals.theApp.dsLos;
             Keyboard = Keyboards.keyb_alphalos;
 
-            // Sieben Zeilen zu 37 Punkten über der Tastatur (ab y 290).
+            // Sieben Zeilen zu 35 Punkten zwischen Überschrift und Tastatur (ab y 275).
             lbUeber.Bounds = new Rectangle(0, 0, 800, 30);
-            lbLosnummer.Bounds = new Rectangle(0, 35, 150, 30);
-            tbLosnummer.Bounds = new Rectangle(150, 32, 80, 35);
-            lbLosname.Bounds = new Rectangle(250, 35, 110, 30);
-            tbLosname.Bounds = new Rectangle(360, 32, 440, 35);
-            lbProduktionsmass.Bounds = new Rectangle(0, 72, 150, 30);
-            tbProduktionsmass.Bounds = new Rectangle(150, 69, 80, 35);
-            lbErmittlungsart_PM.Bounds = new Rectangle(250, 72, 310, 30);
-            tbErmittlungsart_PM.Bounds = new Rectangle(560, 69, 80, 35);
-            lbVerkaufsmass.Bounds = new Rectangle(0, 109, 150, 30);
-            tbVerkaufsmass.Bounds = new Rectangle(150, 106, 80, 35);
-            lbErmittlungsart_VM.Bounds = new Rectangle(250, 109, 310, 30);
-            tbErmittlungsart_VM.Bounds = new Rectangle(560, 106, 80, 35);
-            lbLos_Holzschaden.Bounds = new Rectangle(0, 146, 150, 30);
-            tbLos_Holzschaden.Bounds = new Rectangle(150, 143, 80, 35);
-            lbLaengenzugabe.Bounds = new Rectangle(250, 146, 310, 30);
-            tbLaengenzugabe.Bounds = new Rectangle(560, 143, 80, 35);
-            lbZopf.Bounds = new Rectangle(0, 183, 150, 30);
-            tbZopf_von.Bounds = new Rectangle(150, 180, 80, 35);
-            tbZopf_bis.Bounds = new Rectangle(235, 180, 80, 35);
-            lbLaenge.Bounds = new Rectangle(330, 183, 230, 30);
-            tbLaenge_von.Bounds = new Rectangle(560, 180, 100, 35);
-            tbLaenge_bis.Bounds = new Rectangle(665, 180, 100, 35);
-            lbLagerort.Bounds = new Rectangle(0, 220, 150, 30);
-            tbLagerort.Bounds = new Rectangle(150, 217, 300, 35);
-            lbKunde_Name.Bounds = new Rectangle(460, 220, 80, 30);
-            tbKunde_Name.Bounds = new Rectangle(540, 217, 260, 35);
-            lbKommentar_Loskopf.Bounds = new Rectangle(0, 257, 150, 30);
-            tbKommentar_Loskopf.Bounds = new Rectangle(150, 254, 650, 35);
+            lbLosnummer.Bounds = new Rectangle(0, 33, 150, 30);
+            tbLosnummer.Bounds = new Rectangle(150, 31, 80, 34);
+            lbLosname.Bounds = new Rectangle(240, 33, 120, 30);
+            tbLosname.Bounds = new Rectangle(360, 31, 440, 34);
+            lbProduktionsmass.Bounds = new Rectangle(0, 68, 150, 30);
+            tbProduktionsmass.Bounds = new Rectangle(150, 66, 80, 34);
+            lbErmittlungsart_PM.Bounds = new Rectangle(240, 68, 320, 30);
+            tbErmittlungsart_PM.Bounds = new Rectangle(560, 66, 80, 34);
+            lbVerkaufsmass.Bounds = new Rectangle(0, 103, 150, 30);
+            tbVerkaufsmass.Bounds = new Rectangle(150, 101, 80, 34);
+            lbErmittlungsart_VM.Bounds = new Rectangle(240, 103, 320, 30);
+            tbErmittlungsart_VM.Bounds = new Rectangle(560, 101, 80, 34);
+            lbLos_Holzschaden.Bounds = new Rectangle(0, 138, 150, 30);
+            tbLos_Holzschaden.Bounds = new Rectangle(150, 136, 80, 34);
+            lbLaengenzugabe.Bounds = new Rectangle(240, 138, 320, 30);
+            tbLaengenzugabe.Bounds = new Rectangle(560, 136, 80, 34);
+            lbZopf.Bounds = new Rectangle(0, 173, 150, 30);
+            tbZopf_von.Bounds = new Rectangle(150, 171, 80, 34);
+            tbZopf_bis.Bounds = new Rectangle(235, 171, 80, 34);
+            lbLaenge.Bounds = new Rectangle(330, 173, 230, 30);
+            tbLaenge_von.Bounds = new Rectangle(560, 171, 100, 34);
+            tbLaenge_bis.Bounds = new Rectangle(665, 171, 100, 34);
+            lbLagerort.Bounds = new Rectangle(0, 208, 150, 30);
+            tbLagerort.Bounds = new Rectangle(150, 206, 270, 34);
+            lbKunde_Name.Bounds = new Rectangle(430, 208, 100, 30);
+            tbKunde_Name.Bounds = new Rectangle(530, 206, 270, 34);
+            lbKommentar_Loskopf.Bounds = new Rectangle(0, 243, 150, 30);
+            tbKommentar_Loskopf.Bounds = new Rectangle(150, 241, 650, 34);
             tbLosnummer.SetProperties(Dataset.Field("Losnummer"), 1, null, lbLosnummer, null, 0);
             tbLosname.SetProperties(Dataset.Field("Losname"), 1, null, lbLosname, null, 1);
             tbProduktionsmass.SetProperties(Dataset.Field("Produktionsmaß"), 1, Keyboards.keyb_produktionsmass, lbProduktionsmass, null, 2);
@@ -263,8 +263,6 @@ namespace BraroNix
             Read();
         }
 
-        public override void Calc(string lastfield) { Console.WriteLine("DBG Calc " + lastfield + " pm=" + Field("Produktionsmaß").lVal + " text=" + tbProduktionsmass.Text + " " + Environment.StackTrace); base.Calc(lastfield); }
-        public override void FieldEntered(string lastfield) { Console.WriteLine("DBG Entered " + lastfield + " pm=" + Field("Produktionsmaß").lVal); }
         private void btLoeschen_Click(object sender, EventArgs e)
         {
             if (Dataset.Eof)
@@ -317,46 +315,62 @@ namespace BraroNix
             this.lbLosnummer.Name = "lbLosnummer";
             this.lbLosnummer.Text = "Los-Nr.:";
             this.tbLosnummer.Name = "tbLosnummer";
+            this.tbLosnummer.TabStop = false;
             this.lbLosname.Name = "lbLosname";
-            this.lbLosname.Text = "Losname:";
+            this.lbLosname.Text = "Name:";
             this.tbLosname.Name = "tbLosname";
+            this.tbLosname.TabStop = false;
             this.lbProduktionsmass.Name = "lbProduktionsmass";
             this.lbProduktionsmass.Text = "Prod.-Maß:";
             // Die Auswahltastaturen schreiben in Felder dieser Namen (Keyboards.cs).
             this.tbProduktionsmass.Name = "tbProduktionsmaß";
+            this.tbProduktionsmass.TabStop = false;
             this.lbErmittlungsart_PM.Name = "lbErmittlungsart_PM";
             this.lbErmittlungsart_PM.Text = "Art der Maßermittlung PM:";
             this.tbErmittlungsart_PM.Name = "tbErmittlungsart_PM";
+            this.tbErmittlungsart_PM.TabStop = false;
             this.lbVerkaufsmass.Name = "lbVerkaufsmass";
             this.lbVerkaufsmass.Text = "Verk.-Maß:";
             this.tbVerkaufsmass.Name = "tbVerkaufsmaß";
+            this.tbVerkaufsmass.TabStop = false;
             this.lbErmittlungsart_VM.Name = "lbErmittlungsart_VM";
             this.lbErmittlungsart_VM.Text = "Art der Maßermittlung VM:";
             this.tbErmittlungsart_VM.Name = "tbErmittlungsart_VM";
+            this.tbErmittlungsart_VM.TabStop = false;
             this.lbLos_Holzschaden.Name = "lbLos_Holzschaden";
-            this.lbLos_Holzschaden.Text = "Holzschaden:";
+            this.lbLos_Holzschaden.Text = "Schaden:";
             this.tbLos_Holzschaden.Name = "tbLos_Holzschaden";
+            this.tbLos_Holzschaden.TabStop = false;
             this.lbLaengenzugabe.Name = "lbLaengenzugabe";
             this.lbLaengenzugabe.Text = "Längenzugabe (cm):";
             this.tbLaengenzugabe.Name = "tbLaengenzugabe";
+            this.tbLaengenzugabe.TabStop = false;
             this.lbZopf.Name = "lbZopf";
-            this.lbZopf.Text = "Zopf von-bis:";
+            this.lbZopf.Text = "Zopf:";
             this.tbZopf_von.Name = "tbZopf_von";
+            this.tbZopf_von.TabStop = false;
             this.tbZopf_bis.Name = "tbZopf_bis";
+            this.tbZopf_bis.TabStop = false;
             this.lbLaenge.Name = "lbLaenge";
             this.lbLaenge.Text = "Länge von-bis:";
             this.tbLaenge_von.Name = "tbLaenge_von";
+            this.tbLaenge_von.TabStop = false;
             this.tbLaenge_bis.Name = "tbLaenge_bis";
+            this.tbLaenge_bis.TabStop = false;
             this.lbLagerort.Name = "lbLagerort";
             this.lbLagerort.Text = "Lagerort:";
             this.tbLagerort.Name = "tbLagerort";
+            this.tbLagerort.TabStop = false;
             this.lbKunde_Name.Name = "lbKunde_Name";
             this.lbKunde_Name.Text = "Kunde:";
             this.tbKunde_Name.Name = "tbKunde_Name";
+            this.tbKunde_Name.TabStop = false;
             this.lbKommentar_Loskopf.Name = "lbKommentar_Loskopf";
             this.lbKommentar_Loskopf.Text = "Kommentar:";
             this.tbKommentar_Loskopf.Name = "tbKommentar_Loskopf";
+            this.tbKommentar_Loskopf.TabStop = false;
             this.btLoeschen.Name = "btLoeschen";
+            this.btLoeschen.TabStop = false;
             this.btLoeschen.Click += new System.EventHandler(this.btLoeschen_Click);
             this.Controls.Add(this.lbUeber);
             this.Controls.Add(this.lbLosnummer);

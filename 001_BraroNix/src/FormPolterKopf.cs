@@ -45,7 +45,7 @@ namespace BraroNix
             lbUeber.Bounds = new Rectangle(0, 0, 800, 30);
             lbHab_Name.Bounds = new Rectangle(0, 45, 150, 30);
             tbHab_Name.Bounds = new Rectangle(150, 40, 450, 35);
-            lbHab_Nr.Bounds = new Rectangle(610, 45, 90, 30);
+            lbHab_Nr.Bounds = new Rectangle(600, 45, 100, 30);
             tbHab_Nr.Bounds = new Rectangle(700, 40, 100, 35);
             lbForstamt.Bounds = new Rectangle(0, 89, 150, 30);
             tbForstamt.Bounds = new Rectangle(150, 84, 80, 35);
@@ -136,7 +136,7 @@ namespace BraroNix
         {
             if (Field("Hab_Name").IsEmpty)
             {
-                theApp.ShowMessageHard("Bezeichnung fehlt!", 1, 1);
+                theApp.ShowMessageHard("Name fehlt!", 1, 1);
                 return tbHab_Name;
             }
             return null;
@@ -146,7 +146,7 @@ namespace BraroNix
         {
             if (!Globals.theApp.Abspeichern(this))
                 return;
-            if (Globals.iPoltererfassung == 1 || Globals.iPoltererfassung == 3)
+            if (Erfassung())
                 Zurueck(true);
             else if (Hilf == 0)
                 theApp.SwitchToForm(Globals.theApp.formSelDsgPolter);
@@ -167,8 +167,8 @@ namespace BraroNix
             {
                 Globals.ID_Polter = Dataset.Identity;
                 Hilf = 0;
-                // Aus Holz- oder Brennholzerfassung geht es weiter zum Polter des Datensatzes.
-                if (Globals.iPoltererfassung == 1 || Globals.iPoltererfassung == 3)
+                // Aus Holz-, Stichproben- oder Brennholzerfassung geht es weiter zum Polter des Satzes.
+                if (Erfassung())
                     theApp.SwitchToForm(Globals.theApp.formPolterSatz);
                 else
                     theApp.SwitchToForm(Globals.theApp.formSelDsgPolter);
@@ -176,8 +176,16 @@ namespace BraroNix
         }
 
         /// <summary>
-        /// Zurück zur Holz- (iPoltererfassung 1) oder Brennholzerfassung (3); bAbbruch sagt
-        /// dem Aufrufer, ob der neue Datensatz ohne Polter verworfen werden soll.
+        /// Aufruf aus der Holz- (iPoltererfassung 1), Stichproben- (2) oder Brennholzerfassung (3).
+        /// </summary>
+        public static bool Erfassung()
+        {
+            return Globals.iPoltererfassung >= 1 && Globals.iPoltererfassung <= 3;
+        }
+
+        /// <summary>
+        /// Zurück zur Erfassung; bAbbruch sagt Holz- und Brennholzerfassung, ob der neue
+        /// Datensatz ohne Polter verworfen werden soll.
         /// </summary>
         public static void Zurueck(bool bAbbruch)
         {
@@ -186,6 +194,8 @@ namespace BraroNix
                 Globals.theApp.formBrennholz.bPolterAbbruch = bAbbruch;
                 Globals.theApp.SwitchToForm(Globals.theApp.formBrennholz);
             }
+            else if (Globals.iPoltererfassung == 2)
+                Globals.theApp.SwitchToForm(Globals.theApp.formStich);
             else
             {
                 Globals.theApp.formHolz.bPolterAbbruch = bAbbruch;
@@ -198,15 +208,15 @@ namespace BraroNix
         {
             this.SuspendLayout();
             this.lbUeber = Neu(new MyLabel(), "lbUeber", "");
-            this.lbHab_Name = Neu(new MyLabel(), "lbHab_Name", "Bezeichnung:");
+            this.lbHab_Name = Neu(new MyLabel(), "lbHab_Name", "Name:");
             this.tbHab_Name = Neu(new TextBoxDb(), "tbHab_Name", "");
             this.lbHab_Nr = Neu(new MyLabel(), "lbHab_Nr", "HAB-Nr.:");
             this.tbHab_Nr = Neu(new TextBoxDb(), "tbHab_Nr", "");
-            this.lbForstamt = Neu(new MyLabel(), "lbForstamt", "Forstamt:");
+            this.lbForstamt = Neu(new MyLabel(), "lbForstamt", "FA:");
             this.tbForstamt = Neu(new TextBoxDb(), "tbForstamt", "");
-            this.lbForstrevier = Neu(new MyLabel(), "lbForstrevier", "Forstrevier:");
+            this.lbForstrevier = Neu(new MyLabel(), "lbForstrevier", "FU:");
             this.tbForstrevier = Neu(new TextBoxDb(), "tbForstrevier", "");
-            this.lbBetrieb = Neu(new MyLabel(), "lbBetrieb", "Betrieb:");
+            this.lbBetrieb = Neu(new MyLabel(), "lbBetrieb", "Betr.:");
             this.tbBetrieb = Neu(new TextBoxDb(), "tbBetrieb", "");
             this.lbErsteller = Neu(new MyLabel(), "lbErsteller", "Ersteller:");
             this.tbErsteller = Neu(new TextBoxDb(), "tbErsteller", "");

@@ -8,8 +8,8 @@ namespace BraroNix
 {
     /// <summary>
     /// Polterdaten eines Poltererfassungsfalls (dsPolterSatz, ID_FILE = Globals.ID_Polter).
-    /// Globals.iPoltererfassung sagt, woher das Formular kommt: 1 Holz-, 3 Brennholzerfassung,
-    /// sonst die Polterverwaltung.
+    /// Globals.iPoltererfassung sagt, woher das Formular kommt: 1 Holz-, 2 Stichproben-,
+    /// 3 Brennholzerfassung, sonst die Polterverwaltung.
     /// </summary>
     public class FormPolterSatz : FormDb
     {
@@ -61,7 +61,7 @@ namespace BraroNix
             tbPolterNr.Bounds = new Rectangle(140, 40, 100, 35);
             lbLosNr.Bounds = new Rectangle(260, 45, 60, 30);
             tbLosNr.Bounds = new Rectangle(320, 40, 80, 35);
-            lbEinheit.Bounds = new Rectangle(420, 45, 90, 30);
+            lbEinheit.Bounds = new Rectangle(405, 45, 105, 30);
             tbEinheit.Bounds = new Rectangle(510, 40, 80, 35);
             lbStueckzahl.Bounds = new Rectangle(0, 89, 140, 30);
             tbStueckzahl.Bounds = new Rectangle(140, 84, 100, 35);
@@ -75,8 +75,8 @@ namespace BraroNix
             tbLatGrad.Bounds = new Rectangle(140, 172, 70, 35);
             tbLatMin.Bounds = new Rectangle(215, 172, 70, 35);
             tbLatSek.Bounds = new Rectangle(290, 172, 100, 35);
-            lbKommentar.Bounds = new Rectangle(0, 221, 140, 30);
-            tbKommentar.Bounds = new Rectangle(140, 216, 660, 35);
+            lbKommentar.Bounds = new Rectangle(0, 221, 150, 30);
+            tbKommentar.Bounds = new Rectangle(150, 216, 650, 35);
 
             tbPolterNr.SetProperties(Dataset.Field("Polter_Nr"), 1, null, lbPolterNr, null, 0);
             tbLosNr.SetProperties(Dataset.Field("Losnummer"), 1, null, lbLosNr, null, 1);
@@ -114,10 +114,10 @@ namespace BraroNix
                 formZurueck = Globals.theApp.oldForm;
             Dataset.Reset("ID_FILE = " + Globals.ID_Polter.ToString());
             lbUeber.Text = "Polterdaten - " + Globals.theApp.dsPolterKopf.Load("Hab_Name").GetFormatedValue().TrimEnd(' ');
-            if (Globals.iPoltererfassung == 1 || Globals.iPoltererfassung == 3)
+            if (FormPolterKopf.Erfassung())
             {
-                // Aufruf aus der Holz- oder Brennholzerfassung: Polter des aktuellen Datensatzes.
-                ClassDbDataset ds = Globals.iPoltererfassung == 3 ? (ClassDbDataset)Globals.theApp.dsBrennholz : Globals.theApp.dsHolz;
+                // Aufruf aus der Erfassung: Polter des aktuellen Holz-, Stichproben- oder Brennholzsatzes.
+                ClassDbDataset ds = new ClassDbDataset[] { Globals.theApp.dsHolz, Globals.theApp.dsStiKopf, Globals.theApp.dsBrennholz }[Globals.iPoltererfassung - 1];
                 bHab = true;
                 Dataset.MoveFirst();
                 while (!Dataset.Eof && (Dataset.Load("Polter_Nr").lVal != ds.Field("Polter_Nr").lVal || Dataset.Load("Losnummer").lVal != ds.Field("Losnummer_Holz").lVal))
@@ -130,14 +130,6 @@ namespace BraroNix
                     Field("Polter_Nr").lVal = ds.Field("Polter_Nr").lVal;
                     Field("Losnummer").lVal = ds.Field("Losnummer_Holz").lVal;
                     PolterAktualisieren();
-                    // Der neue Holzdatensatz ist noch nicht gespeichert und zählt hier schon mit.
-                    if (ds == Globals.theApp.dsHolz && ds.Eof)
-                    {
-                        Field("Stueckzahl").lVal = Globals.ConvertToLong(Field("Stueckzahl").lVal) + (ds.Field("Stueckzahl").IsEmpty ? 1 : Globals.ConvertToLong(ds.Field("Stueckzahl").lVal));
-                        Field("Produktionsmenge").lVal = Globals.ConvertToLong(Field("Produktionsmenge").lVal) + Globals.ConvertToLong(ds.Field("Produktionsmenge").lVal);
-                        if (!ds.Field("P_einheit_kurz").IsEmpty)
-                            Field("Einheit").strVal = Einheit(ds.Field("P_einheit_kurz").GetNoSpacesValue());
-                    }
                     FillEdit();
                     bChanged = true;
                 }
@@ -278,7 +270,7 @@ namespace BraroNix
             {
                 if (bGeaendert)
                     FallpruefungLoeschen();
-                if (Globals.iPoltererfassung == 1 || Globals.iPoltererfassung == 3)
+                if (FormPolterKopf.Erfassung())
                     FormPolterKopf.Zurueck(false);
                 else
                     MoveNext();
@@ -289,7 +281,7 @@ namespace BraroNix
         {
             if (!Globals.theApp.Abspeichern(this))
                 return;
-            if (Globals.iPoltererfassung == 1 || Globals.iPoltererfassung == 3)
+            if (FormPolterKopf.Erfassung())
                 FormPolterKopf.Zurueck(Dataset.Eof);
             else if (formZurueck == Globals.theApp.formSelDsgPolter)
                 theApp.SwitchToForm(Globals.theApp.formSelDsgPolter);

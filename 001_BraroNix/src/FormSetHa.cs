@@ -28,7 +28,7 @@ namespace BraroNix
             Keyboard = Keyboards.keyb_setha;
 
             lbUeber.Bounds = new Rectangle(0, 0, 800, 30);
-            lbHolzart.Bounds = new Rectangle(0, 105, 400, 30);
+            lbHolzart.Bounds = new Rectangle(200, 105, 200, 30);
             tbHolzart.Bounds = new Rectangle(400, 100, 100, 35);
             tbHolzart.SetProperties(new ClassDbField("Holzart", ValidationType.Alphanumerisch, 3, 0), 1, null, lbHolzart, null, 0);
         }
@@ -104,16 +104,19 @@ namespace BraroNix
             this.SuspendLayout();
             this.lbUeber.Name = "lbUeber";
             this.lbUeber.Style = Sense.LabelStyles.LS_LABEL;
-            this.lbUeber.Text = "Holzarten einstellen";
+            this.lbUeber.Text = "Holzarten einstellen: Holzart wählen, dann Taste belegen";
             this.lbHolzart.Name = "lbHolzart";
-            this.lbHolzart.Text = "Holzart wählen, dann Taste belegen:";
+            this.lbHolzart.Text = "Holzart:";
             this.tbHolzart.Name = "tbHolzart";
+            this.tbHolzart.TabStop = false;
             this.btModus.Name = "btModus";
+            this.btModus.TabStop = false;
             this.btModus.Click += new System.EventHandler(this.btModus_Click);
             for (int i = 0; i < 16; i++)
             {
                 this.btHa[i] = new Sense.ButtonKeyb();
                 this.btHa[i].Name = "btHa" + (i + 1);
+                this.btHa[i].TabStop = false;
                 this.btHa[i].Click += new System.EventHandler(this.btHa_Click);
                 this.Controls.Add(this.btHa[i]);
             }

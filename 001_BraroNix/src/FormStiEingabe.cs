@@ -170,10 +170,8 @@ namespace BraroNix
                 if (iListe + k < iAnzahl)
                 {
                     Dataset.Index = iListe + k;
-                    strText = (iListe + k + 1).ToString() + ": " + Dataset.Load("Durchmesser_oR").GetNoSpacesValue() + " cm  " + Dataset.Load("Stueckzahl").GetNoSpacesValue() + " St.";
-                    if (lTyp == 1) strText += "  " + Dataset.Load("Laenge").GetNoSpacesValue() + " m";
-                    if (lTyp == 3) strText += "  " + Dataset.Load("Seite").GetNoSpacesValue();
-                    if (iListe + k == iIndex && !bEof) strText = "> " + strText;
+                    strText = (iListe + k + 1).ToString() + ": " + (lTyp == 3 ? Dataset.Load("Seite").GetNoSpacesValue() + " " : "") + Dataset.Load("Durchmesser_oR").GetNoSpacesValue() + " cm " + Dataset.Load("Stueckzahl").GetNoSpacesValue() + " St";
+                    if (iListe + k == iIndex && !bEof) strText = ">" + strText;
                 }
                 Keyboards.keyb_stieingabe.keys[k].Text1 = strText;
             }

@@ -24,8 +24,8 @@ namespace BraroNix
 
         // Anzeigefelder: Feldname, Überschrift, x, Breite
         private static readonly object[][] oAnzeige = {
-            new object[] { "Sti_Nummer", "Sti", 0, 60 }, new object[] { "Polter_Nr", "PolNr", 60, 90 },
-            new object[] { "Holznummer", "HolzNr", 150, 100 }, new object[] { "Losnummer_Holz", "Los", 250, 60 },
+            new object[] { "Sti_Nummer", "Sti", 0, 50 }, new object[] { "Polter_Nr", "PolNr", 50, 90 },
+            new object[] { "Holznummer", "HolzNr", 140, 115 }, new object[] { "Losnummer_Holz", "Los", 255, 55 },
             new object[] { "Holzart", "HA", 310, 60 }, new object[] { "Sorte", "SO", 370, 50 },
             new object[] { "Verwendungssorte", "VS", 420, 70 }, new object[] { "Guete", "QU", 490, 60 },
             new object[] { "Staerkeklasse", "ST", 550, 70 }, new object[] { "Ges_Stueckzahl", "Stück", 620, 80 },
@@ -76,7 +76,21 @@ namespace BraroNix
             else
                 Read();
             SetKeybTexts();
-            tbBemerkung_holz.Focus();
+            Zeigen();
+        }
+
+        // Die Bemerkung wird nur über die Taste "Bem." bearbeitet; sonst gilt keyb_stiergebnis.
+        private void Zeigen()
+        {
+            this.Focus();
+            SetKeyboard(Keyboards.keyb_stiergebnis);
+        }
+
+        // "Bem." oder Antippen der schon aktiven Bemerkung öffnet die Buchstabentastatur.
+        public override void FieldEnteredEx(string lastfield)
+        {
+            if (lastfield == "Bemerkung_holz")
+                SetKeyboard(Keyboards.keyb_alpha);
         }
 
         /// <summary>
@@ -163,12 +177,17 @@ namespace BraroNix
                 if (Dataset.Eof)
                     Dataset.MoveLast();
                 Read();
-                tbBemerkung_holz.Focus();
+                Zeigen();
             }
         }
 
         public override void btClose_Click(object sender, EventArgs e)
         {
+            if (ActKeyboard != Keyboards.keyb_stiergebnis)
+            {
+                Zeigen();
+                return;
+            }
             if (!Globals.theApp.Abspeichern(this))
                 return;
             theApp.SwitchToForm(Globals.theApp.formStich);
@@ -181,7 +200,7 @@ namespace BraroNix
                 return;
             Dataset.MoveNext();
             Read();
-            tbBemerkung_holz.Focus();
+            Zeigen();
         }
 
         public override void MovePrev()
@@ -191,7 +210,7 @@ namespace BraroNix
                 return;
             Dataset.MovePrev();
             Read();
-            tbBemerkung_holz.Focus();
+            Zeigen();
         }
 
         private void btSti_Click(object sender, EventArgs e)
@@ -207,7 +226,7 @@ namespace BraroNix
                 Dataset.MoveNext();
             Dataset.Index = Math.Max(Dataset.Index, iIndex - 4) + k;
             Read();
-            tbBemerkung_holz.Focus();
+            Zeigen();
         }
 
         /// <summary>
@@ -231,7 +250,7 @@ namespace BraroNix
             Field("WO_Index").lVal = lWaldort;
             bChanged = true;
             SetKeybTexts();
-            tbBemerkung_holz.Focus();
+            Zeigen();
         }
 
         #region Vom Windows Form-Designer generierter Code

@@ -85,7 +85,7 @@ namespace BraroNix
             lbUeber.Text = "Vorbelegung " + strVerfahren[Hilf] + " " + (Dataset.Eof ? "(neu)" : (Dataset.Index + 1) + " von " + Dataset.RecordCount);
             Globals.theApp.SetVsKeyb(Globals.theApp.GetSorteType(Field("Sorte").GetFormatedValue()), "   ");
             SetWaldort();
-            tbFelder[Hilf == 4 ? 1 : 0].Focus();
+            tbLosnummer_Holz.Focus();
         }
 
         /// <summary>

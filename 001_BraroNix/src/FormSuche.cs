@@ -75,13 +75,13 @@ namespace BraroNix
                 tbNummer.Focus();
                 return;
             }
-            if (Field("Suche1").lVal != 1 && Field("Suche1").lVal != 2)
+            if (Globals.ConvertToLong(Field("Suche1").lVal) != 1 && Field("Suche1").lVal != 2)
             {
                 theApp.ShowMessageHard("Eingabe unzulässig (1 oder 2)!", 1, 1);
                 tbSuche1.Focus();
                 return;
             }
-            if (Field("Suche2").lVal != 0 && Field("Suche2").lVal != 1)
+            if (Globals.ConvertToLong(Field("Suche2").lVal) > 1)
             {
                 theApp.ShowMessageHard("Eingabe unzulässig (0 oder 1)!", 1, 1);
                 tbSuche2.Focus();
@@ -132,15 +132,20 @@ namespace BraroNix
             this.lbNummer.Name = "lbNummer";
             this.lbNummer.Text = "Gesuchte Nummer:";
             this.tbNummer.Name = "tbNummer";
+            this.tbNummer.TabStop = false;
             this.lbSuche1.Name = "lbSuche1";
             this.lbSuche1.Text = "Suchen nach: 1 = Holznummer, 2 = Polternummer";
             this.tbSuche1.Name = "tbSuche1";
+            this.tbSuche1.TabStop = false;
             this.lbSuche2.Name = "lbSuche2";
             this.lbSuche2.Text = "Suchbeginn: 0 = erster Stamm, 1 = nach aktuellem Stamm";
             this.tbSuche2.Name = "tbSuche2";
+            this.tbSuche2.TabStop = false;
             this.btStarten.Name = "btStarten";
+            this.btStarten.TabStop = false;
             this.btStarten.Click += new System.EventHandler(this.btStarten_Click);
             this.btAbbruch.Name = "btAbbruch";
+            this.btAbbruch.TabStop = false;
             this.btAbbruch.Click += new System.EventHandler(this.btAbbruch_Click);
             this.Controls.Add(this.lbUeber);
             this.Controls.Add(this.lbNummer);

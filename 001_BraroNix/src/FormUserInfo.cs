@@ -111,6 +111,7 @@ namespace BraroNix
             {
                 this.tbFelder[i] = new Sense.TextBoxDb();
                 this.tbFelder[i].Name = "tb" + strGruppen[i / 6] + "_" + strTeile[i % 6];
+                this.tbFelder[i].TabStop = false;
                 this.Controls.Add(this.tbFelder[i]);
             }
             this.Name = "FormUserInfo";

@@ -65,6 +65,7 @@ namespace BraroNix
                 tb[i] = new TextBoxDb();
                 // Die Holzartentastaturen der Stichprobe schreiben in tbHolzart1..3.
                 tb[i].Name = "tb" + felder[i].Replace("Holzart_", "Holzart");
+                tb[i].TabStop = false;
                 tb[i].Bounds = new Rectangle(x, y + 22, breiten[i], 35);
                 form.Controls.Add(lb);
                 form.Controls.Add(tb[i]);
@@ -83,6 +84,7 @@ namespace BraroNix
             {
                 ButtonKeyb bt = new ButtonKeyb();
                 bt.Name = namen[i];
+                bt.TabStop = false;
                 bt.Click += handler[i];
                 form.Controls.Add(bt);
             }
@@ -214,7 +216,8 @@ namespace BraroNix
         {
             lbUeber.Text = "Holzdatenvorbelegung " + (Dataset.Eof ? "(neu)" : (Dataset.Index + 1) + " von " + Dataset.RecordCount);
             Calc("Sorte");
-            tbFelder[0].Focus();
+            // Länge hat keine eigene Tastatur, so steht die Vorbelegungstastatur bereit.
+            tbFelder[5].Focus();
         }
 
         public override void Read()

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
-using Sense;
 
 namespace BraroNix
 {
@@ -44,7 +43,6 @@ namespace BraroNix
             }
             rtbAusdruck.SelectionStart = 0;
             rtbAusdruck.Visible = true;
-            rtbAusdruck.BringToFront();
             checkNurNh.Visible = false;
             Cursor.Current = Cursors.Default;
             this.SetKeyboard(Keyboards.keyb_empty);
@@ -208,7 +206,7 @@ namespace BraroNix
             string sWhere = "";
             Cursor.Current = Cursors.WaitCursor;
             listBox5.Items.Clear();
-            listBox5.Items.Add("*Stück  HA So            Menge        %");
+            listBox5.Items.Add("*Stück  HA So         Menge          %");
             if (!bAllgemein)
             {
                 if (cbHA.Text != "---") sWhere += " AND Holzart = '" + EscapeSqlText(cbHA.Text) + "'";

@@ -145,7 +145,7 @@ namespace BraroNix
                 if (Globals.theApp.dsWaldort.Eof == true)
                 {
                     Globals.theApp.dsWaldort.ClearFields();
-                    Globals.theApp.dsWaldort.Field("Waldortnummer").lVal = 0;
+                    Globals.theApp.dsWaldort.Field("Waldortnummer").lValEx = 0;
                     Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index IS NULL");
                     Globals.theApp.dsBrennholz.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index IS NULL");
                     Globals.theApp.dsStiErgebnis.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index IS NULL");
