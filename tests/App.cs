@@ -69,17 +69,30 @@ public static class App
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
         t.Tick += (s, e) =>
         {
+            Form top = null; // the dialog opened last (a message over FormRestore, say)
             foreach (Form f in Application.OpenForms)
-                if (f.Modal && f.Visible && i < results.Length)
-                {
-                    texts.Add(DialogText(f));
-                    f.DialogResult = results[i++];
-                    break;
-                }
+                if (f.Modal && f.Visible && f.DialogResult == DialogResult.None) top = f;
+            if (top != null && i < results.Length)
+            {
+                texts.Add(DialogText(top));
+                top.DialogResult = results[i++];
+            }
             if (i >= results.Length) t.Stop();
         };
         t.Start();
         return texts;
+    }
+
+    /// <summary>Runs the action once on the next dialog of type T the code shows (to pick a row and press a key).</summary>
+    public static void OnDialog<T>(Action<T> a) where T : Form
+    {
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f is T && f.Visible) { t.Stop(); a((T)f); return; }
+        };
+        t.Start();
     }
 
     static string DialogText(Control c)

@@ -448,7 +448,7 @@ namespace BraroNix
 		{
 			for (int i = 1; i <= 16; i++)
 			{
-				Globals.text_holzart_keyb[i - 1] = dsSystem.Field("Ha" + i.ToString()).strVal;
+				Globals.text_holzart_keyb[i - 1] = dsSystem.Field("Ha" + i.ToString()).GetFormatedValue();
 				Keyboards.keyb_setha.keys[i + 9].Text1 = Globals.text_holzart_keyb[i - 1];
 			}
 			for (int i = 16; i < 48; i++)
@@ -1167,7 +1167,7 @@ namespace BraroNix
 		{
 			string strPfad = Globals.cfgBackup_Pfad;
 
-			string[] files = System.IO.Directory.GetFiles(Globals.cfgBackup_Pfad + "\\", "*.xml");
+			string[] files = System.IO.Directory.GetFiles(Globals.cfgBackup_Pfad, "*.xml");
 			foreach (string file in files)
 			{
 				System.IO.File.Delete(file);
@@ -1245,7 +1245,7 @@ namespace BraroNix
 				}
 				else Globals.theApp.dsKopf.MoveNext();
 			}
-			string[] files = System.IO.Directory.GetFiles(Globals.cfgBackup_Pfad + "\\", "*.xml");
+			string[] files = System.IO.Directory.GetFiles(Globals.cfgBackup_Pfad, "*.xml");
 			foreach (string file in files)
 			{
 				XmlDocument xmlDoc = new XmlDocument();

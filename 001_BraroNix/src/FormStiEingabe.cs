@@ -170,7 +170,7 @@ namespace BraroNix
                 if (iListe + k < iAnzahl)
                 {
                     Dataset.Index = iListe + k;
-                    strText = (iListe + k + 1).ToString() + ": " + (lTyp == 3 ? Dataset.Load("Seite").GetNoSpacesValue() + " " : "") + Dataset.Load("Durchmesser_oR").GetNoSpacesValue() + " cm " + Dataset.Load("Stueckzahl").GetNoSpacesValue() + " St";
+                    strText = (iListe + k + 1).ToString() + ": " + (lTyp == 3 ? Dataset.Load("Seite").GetNoSpacesValue().Substring(0, 1) + " " : "") + Dataset.Load("Durchmesser_oR").GetNoSpacesValue() + " cm\n" + Dataset.Load("Stueckzahl").GetNoSpacesValue() + " St.";
                     if (iListe + k == iIndex && !bEof) strText = ">" + strText;
                 }
                 Keyboards.keyb_stieingabe.keys[k].Text1 = strText;
@@ -411,7 +411,7 @@ namespace BraroNix
             this.lbUeber.Style = Sense.LabelStyles.LS_LABEL;
             this.lbSeite = Neu(new MyLabel(), "lbSeite", "Seite");
             this.tbSeite = Neu(new TextBoxDb(), "tbSeite", "");
-            this.lbDurchmesser_oR = Neu(new MyLabel(), "lbDurchmesser_oR", "DMmR (cm)");
+            this.lbDurchmesser_oR = Neu(new MyLabel(), "lbDurchmesser_oR", "DMmR");
             this.tbDurchmesser_oR = Neu(new TextBoxDb(), "tbDurchmesser_oR", "");
             this.lbRindenkennzeichen = Neu(new MyLabel(), "lbRindenkennzeichen", "Rk");
             this.tbRindenkennzeichen = Neu(new TextBoxDb(), "tbRindenkennzeichen", "");

@@ -174,7 +174,6 @@ namespace Sense
 
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e);
             Control cc = this.Parent;
             // Same one-level walk as in Bounds; the form type decides whose PlayKeyboard runs.
             if (cc != null && !(cc is Form)) cc = cc.Parent;
@@ -182,6 +181,8 @@ namespace Sense
             if (cc is FormAttention) ((FormAttention)cc).theApp.PlayKeyboard();
             if (cc is FormQuestion) ((FormQuestion)cc).theApp.PlayKeyboard();
             if (cc is Form3Question) ((Form3Question)cc).theApp.PlayKeyboard();
+            // After the key sound, which hides an open message, so a message the click shows stays.
+            base.OnClick(e);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Sense
@@ -11,6 +12,7 @@ namespace Sense
     {
         private string temptext = "";
         private ScrollBars scrollbars = ScrollBars.None;
+        private Font font;
 
         public string TempText
         {
@@ -26,10 +28,28 @@ namespace Sense
             get { return base.SelectedText; }
             set
             {
-                if (this.SelectionStart != this.TextLength) this.Select(this.TextLength, 0);
+                int start = this.TextLength;
+                if (this.SelectionStart != start) this.Select(start, 0);
                 base.SelectedText = value;
                 temptext += value;
+                // Mono does not carry SelectionFont to text appended at the caret: set it on the new text.
+                if (font != null) { this.Select(start, this.TextLength - start); base.SelectionFont = font; this.Select(this.TextLength, 0); }
             }
+        }
+
+        public new Font SelectionFont
+        {
+            get { return font ?? base.SelectionFont; }
+            set { font = value; base.SelectionFont = value; }
+        }
+
+        /// <summary>
+        /// Mono writes a \par after the box's last line too; without it, reassigning Rtf adds no line.
+        /// </summary>
+        public new string Rtf
+        {
+            get { string s = base.Rtf; int i = s.LastIndexOf(@"\par"); return i < 0 ? s : s.Remove(i, 4); }
+            set { base.Rtf = value; }
         }
 
         public new ScrollBars ScrollBars
