@@ -632,7 +632,6 @@ namespace Sense
                 case  '_':
                 case  '*':
 				case  '!':
-                case  '-':
                 case  ':':
                 case  'ä':
                 case  'ö':
@@ -643,8 +642,6 @@ namespace Sense
 				case  '&':
 				case  '"':
 				case  'ß':
-				case  '.':
-				case  ',':
 				case  '?':
 				case  '/':
 				case  '\\':
@@ -664,6 +661,12 @@ namespace Sense
 					// keystrokes below instead.
 					SendKeys.Send(cKey.ToString());
 					return true;
+                case '-':
+                case '.':
+                case ',':
+                    // VK_OEM_MINUS, VK_OEM_PERIOD and VK_OEM_COMMA give these on every layout.
+                    Externals.keybd_event((byte)(cKey == '-' ? 0xBD : cKey == '.' ? 0xBE : 0xBC), 0, 0, 0);
+                    return true;
                 case '%': 
                     // Shift plus virtual key '5', '8' or '9', which gives these symbols on the
                     // layouts this code targets.

@@ -26,6 +26,9 @@ static KeySym vk_keysym(unsigned char vk)
     case 0x28: return XK_Down;
     case 0x2E: return XK_Delete;
     case 0xBB: return XK_plus; /* VK_OEM_PLUS */
+    case 0xBC: return XK_comma; /* VK_OEM_COMMA */
+    case 0xBD: return XK_minus; /* VK_OEM_MINUS */
+    case 0xBE: return XK_period; /* VK_OEM_PERIOD */
     }
     return NoSymbol;
 }
