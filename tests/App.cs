@@ -14,6 +14,7 @@ public static class App
     static Control ui;
     public static BraroNixAppClass app;
     public static string Dir;
+    static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> pending = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
     static void Start()
     {
@@ -45,7 +46,12 @@ public static class App
     static void Invoke(Action a)
     {
         Exception ex = null;
-        ui.Invoke((MethodInvoker)(() => { try { a(); } catch (Exception e) { ex = e; } }));
+        ui.Invoke((MethodInvoker)(() =>
+        {
+            try { a(); } catch (Exception e) { ex = e; }
+            foreach (System.Windows.Forms.Timer t in pending) t.Stop(); // answers left over die with their test
+            pending.Clear();
+        }));
         if (ex != null) throw new Exception(ex.Message, ex);
     }
 
@@ -80,6 +86,7 @@ public static class App
             if (i >= results.Length) t.Stop();
         };
         t.Start();
+        pending.Add(t);
         return texts;
     }
 
@@ -93,6 +100,7 @@ public static class App
                 if (f is T && f.Visible) { t.Stop(); a((T)f); return; }
         };
         t.Start();
+        pending.Add(t);
     }
 
     static string DialogText(Control c)
@@ -102,11 +110,11 @@ public static class App
         return s;
     }
 
-    /// <summary>Clicks the form's key (its ButtonKeyb or MyButton) by control name, as the on-screen keyboard does.</summary>
+    /// <summary>Clicks the form's key (its ButtonKeyb, MyButton or ImageButton) by control name, as the on-screen keyboard does.</summary>
     public static void Click(Form form, string name)
     {
         Control[] found = form.Controls.Find(name, true);
         Assert.NotEmpty(found);
-        ((MyButton)found[0]).PerformClick();
+        ((Resco.Controls.OutlookControls.ImageButton)found[0]).PerformClick();
     }
 }
