@@ -36,6 +36,7 @@ public class DatabaseTests
         string dbfile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         string connection = @"Data Source = " + dbfile + ".sdf; Password = x";
         new SqlCeEngine(connection).CreateDatabase();
+        SqlCeConnection program = GlobalsDb.conn; // the running program's, given back at the end
         GlobalsDb.conn = new SqlCeConnection(connection);
         GlobalsDb.conn.Open();
         TestDataset ds = new TestDataset();
@@ -68,6 +69,7 @@ public class DatabaseTests
         Assert.Equal(new DateTime(2024, 5, 17, 10, 30, 0), ds.Field("Datum").dtVal);
         Assert.Equal(2, ds.Identity);
         GlobalsDb.conn.Close();
+        GlobalsDb.conn = program;
         File.Delete(dbfile + ".sdf");
     }
 }

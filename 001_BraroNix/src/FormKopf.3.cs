@@ -788,7 +788,7 @@ namespace BraroNix
             this.tbProduktionstag.LengthFieldDecimals = 1;
             this.tbProduktionstag.Location = new System.Drawing.Point(128, 172);
             this.tbProduktionstag.Margin = new System.Windows.Forms.Padding(2);
-            this.tbProduktionstag.Name = "tbProduktionsmonat";
+            this.tbProduktionstag.Name = "tbProduktionstag";
             this.tbProduktionstag.Page = ((uint)(0u));
             this.tbProduktionstag.PointInput = true;
             this.tbProduktionstag.Size = new System.Drawing.Size(38, 20);

@@ -27,6 +27,13 @@ namespace BraroNix
             tbProzent.Focus();
         }
 
+        /// <summary>The share labels belong to tbProzent and show only on its page 32.</summary>
+        public override void ShowPage()
+        {
+            base.ShowPage();
+            lbProzent1.Visible = lbProzent2.Visible = (Page == 32);
+        }
+
         // Keys bt<cause><species>: causes Wind/Sturm, Schnee/Duft, Insekten, Trockenheit,
         // sonstige; species groups Eiche, Buche, Fichte, Kiefer.
         void bt00_Click(object sender, EventArgs e) { Einschlag("Einschlagswert00"); }

@@ -139,6 +139,11 @@ namespace BraroNix
 
             tbKommentar2_HABKopf.Bounds = new Rectangle(160, 230, 640, 35);
 
+            // Flächenanteil (page 32) left of the digit keyboard.
+            lbProzent1.Bounds = new Rectangle(10, 305, 230, 35);
+            tbProzent.Bounds = new Rectangle(245, 300, 80, 35);
+            lbProzent2.Bounds = new Rectangle(330, 305, 30, 35);
+
 
 
             // AutoNext is turned off for the name box only.
