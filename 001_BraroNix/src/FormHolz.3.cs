@@ -19,6 +19,7 @@ namespace BraroNix
         public override void InitDialog()
         {
             base.InitDialog();
+            bWaldortWahl = false;
             // Returning from pile entry. If the pile is not finished, editing goes on where it
             // stopped. If it was cancelled, the record made for the pile is removed.
             if (Globals.theApp.oldForm == Globals.theApp.formPolterKopf || Globals.theApp.oldForm == Globals.theApp.formPolterSatz)

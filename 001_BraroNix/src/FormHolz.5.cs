@@ -71,9 +71,10 @@ namespace BraroNix
 			if (lastfield == "Waldort")
 			{
 				// Focus moves to the central field before the Waldort handler runs, so the input
-				// field stays on the central field and not on Waldort.
+				// field stays on the central field and not on Waldort. Mono still gives Waldort the
+				// focus when the form is shown again; until InitDialog that opens no new choice.
 				CentralField.Focus();
-				btWaldort_Click(null, null);
+				if (!bWaldortWahl) btWaldort_Click(null, null);
 			}
 		}
 
@@ -125,7 +126,8 @@ namespace BraroNix
 					{
 						myGrid1.Columns[8].HeaderText = "Rk";
 						myGrid1.Columns[9].HeaderText = "Ra";
-						tbStaerkeklasse.Enabled = false;
+						// Die Heilbronner Klasse (H) wird gewählt, die übrigen ergeben sich aus dem Durchmesser.
+						tbStaerkeklasse.Enabled = lsorttype == 2;
 						tbRindenkennzeichen.Visible = true;
 						tbRindenabzug.Visible = true;
 						tbDurchmesser_oR.BackColor = System.Drawing.Color.White;

@@ -350,12 +350,12 @@ namespace BraroNix
                 }
             }
 
-            if ((e & 33) > 0 && Field("Staerkeklasse").IsEmpty)
+            if ((e & 35) > 0 && Field("Staerkeklasse").IsEmpty)
             {
                 theApp.ShowMessageHard("Stärkeklasse fehlt!", 1, 1);
                 return tbStaerkeklasse;
             }
-            if ((e & 33) > 0 &&
+            if ((e & 35) > 0 &&
                 Array.IndexOf(Globals.text_stkl_keyb, Field("Staerkeklasse").GetFormatedValue()) == -1)
             {
                 theApp.ShowMessageHard("Stärkeklasse unzulässig!", 1, 1);
@@ -364,9 +364,8 @@ namespace BraroNix
 
             // Checks the strength class against length and diameter. laenge_min and durchm_min are
             // indexed by the class position and by the next position, so each table needs one more
-            // entry than text_stkl_keyb. The class index is valid here because the e & 33 check
-            // above already rejected unknown classes for types that include bit 2... only bit 1 or
-            // 32; bit 2 alone is not covered by that check, so kl may be -1 at this point.
+            // entry than text_stkl_keyb. The class index is valid here because the e & 35 check
+            // above already rejected a missing or unknown class.
             if ((e & 2) > 0)
             {
                 long ki;
@@ -377,11 +376,10 @@ namespace BraroNix
                 long jk = Globals.laenge_min[kl + 1];
                 long jl = Globals.durchm_min[kl];
                 long ji = Globals.durchm_min[kl + 1];
-                // ki is 9 times the length divided by 200, rounded: length 1000 gives ki = 45.
+                // ki is the taper over half the length in mm (0.9 cm per m): length 1000 gives 45.
                 ki = (long) ((9 * ((float) Field("Laenge").lVal) / 200 + 0.5));
-                // kj is the diameter in millimetres minus a length correction; ki/10 is integer
-                // division, so with s=33 and ki=45, kj = 330 - 4 = 326.
-                kj = (long) ((s * 10 - ki / 10 + 0.5));
+                // kj is the top diameter in mm, compared with durchm_min: s=33, ki=45 gives 285.
+                kj = (long) ((s * 10 - ki + 0.5));
 
                 if (Field("Laenge").lVal < jj)
                 {

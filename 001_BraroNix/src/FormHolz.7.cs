@@ -180,6 +180,7 @@ namespace BraroNix
                 {
                     Globals.theApp.formSelWaldort.Hilf = 2;
                     Globals.theApp.formWaldort.Hilf = 2;
+                    bWaldortWahl = true;
                     Globals.theApp.SwitchToForm(Globals.theApp.formWaldort);
                 }
                 else
@@ -188,6 +189,7 @@ namespace BraroNix
             else
             {
                 Globals.theApp.formSelWaldort.Hilf = 2;
+                bWaldortWahl = true;
                 Globals.theApp.SwitchToForm(Globals.theApp.formSelWaldort);
             }
         }

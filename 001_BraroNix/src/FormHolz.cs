@@ -34,6 +34,8 @@ namespace BraroNix
 
 		public bool bSummarisch = false;
 
+		private bool bWaldortWahl = false;
+
 		private MyGrid myGrid1;
 
 		private MyGrid myGrid2;
