@@ -304,9 +304,13 @@ namespace BraroNix
                         || Globals.theApp.oldForm == Globals.theApp.formSektionEingabe)
                 {
                     Globals.theApp.formSelDsg.iPage = 0;
+                    // The measuring forms reset dsBrennholz, so the entry is found again by its index.
+                    Dataset.Index = iVolumenIndex;
                     if (lProductionsmenge != 0)
                     {
                         tbProduktionsmenge.SetValue((long?)lProductionsmenge);
+                        bChanged = true;
+                        Calc("Produktionsmenge");
                     }
                 }
                 else

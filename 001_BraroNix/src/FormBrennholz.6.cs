@@ -6,6 +6,9 @@ namespace BraroNix
 {
     public partial class FormBrennholz : FormDb
     {
+        // Position of the entry whose volume is determined
+        int iVolumenIndex;
+
         /// <summary>
         /// Volume determination: page 3 of formSelDsg offers logs and sampling methods, which
         /// work on ID_FILE = -1 while bVolumenermittlung is set. On return InitDialog takes the
@@ -13,6 +16,7 @@ namespace BraroNix
         /// </summary>
         void btVolume_Click(object sender, EventArgs e)
         {
+            iVolumenIndex = Dataset.Index;
             lProductionsmenge = 0;
             Globals.bVolumenermittlung = true;
             Globals.theApp.formSelDsg.iPage = 3;

@@ -34,35 +34,36 @@ namespace BraroNix
 
         /// <summary>
         /// Rounding the result records of sample stiNummer per class and grade can leave their
-        /// piece counts off the head's Ges_Stueckzahl. The difference goes to the largest result
-        /// record of the class with most measured pieces (counts per class as in stkl_sti).
+        /// piece counts off the head's Ges_Stueckzahl. The difference goes piece by piece to the
+        /// largest result record, on equal counts to the one whose class has most measured pieces
+        /// (counts per class as in stkl_sti), so no record drops below 0.
         /// </summary>
         void Stueckzahlkorrektur(long[] counts, int stiNummer)
         {
-            int iKlasse = 0;
-            for (int i = 1; i < counts.Length; i++)
-                if (counts[i] > counts[iKlasse]) iKlasse = i;
             Globals.theApp.dsStiErgebnis.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND Sti_Type = " + Hilf.ToString() + " AND Sti_Nummer = " + stiNummer.ToString());
-            long lSumme = 0, lMax = 0;
-            int iSatz = -1;
-            while (!Globals.theApp.dsStiErgebnis.Eof)
+            long lDiff = Globals.ConvertToLong(Dataset.Load("Ges_Stueckzahl").lVal);
+            for (Globals.theApp.dsStiErgebnis.MoveFirst(); !Globals.theApp.dsStiErgebnis.Eof; Globals.theApp.dsStiErgebnis.MoveNext())
+                lDiff -= Globals.ConvertToLong(Globals.theApp.dsStiErgebnis.Load("Ges_Stueckzahl").lVal);
+            while (lDiff != 0 && Globals.theApp.dsStiErgebnis.RecordCount > 0)
             {
-                long lStk = Globals.ConvertToLong(Globals.theApp.dsStiErgebnis.Load("Ges_Stueckzahl").lVal);
-                lSumme += lStk;
-                if (Globals.theApp.dsStiErgebnis.Load("Staerkeklasse").GetFormatedValue() == Globals.stkl_sti[iKlasse] && (iSatz == -1 || lStk > lMax))
+                long lMax = -1, lMess = -1;
+                int iSatz = 0;
+                for (Globals.theApp.dsStiErgebnis.MoveFirst(); !Globals.theApp.dsStiErgebnis.Eof; Globals.theApp.dsStiErgebnis.MoveNext())
                 {
-                    iSatz = Globals.theApp.dsStiErgebnis.Index;
-                    lMax = lStk;
+                    long lStk = Globals.ConvertToLong(Globals.theApp.dsStiErgebnis.Load("Ges_Stueckzahl").lVal);
+                    long lKlasse = counts[Math.Max(0, Array.IndexOf(Globals.stkl_sti, Globals.theApp.dsStiErgebnis.Load("Staerkeklasse").GetFormatedValue()))];
+                    if (lStk > lMax || (lStk == lMax && lKlasse > lMess))
+                    {
+                        iSatz = Globals.theApp.dsStiErgebnis.Index;
+                        lMax = lStk;
+                        lMess = lKlasse;
+                    }
                 }
-                Globals.theApp.dsStiErgebnis.MoveNext();
-            }
-            long lDiff = Globals.ConvertToLong(Dataset.Load("Ges_Stueckzahl").lVal) - lSumme;
-            if (lDiff != 0 && iSatz != -1)
-            {
                 Globals.theApp.dsStiErgebnis.Index = iSatz;
                 Globals.theApp.dsStiErgebnis.Read();
-                Globals.theApp.dsStiErgebnis.Field("Ges_Stueckzahl").lVal = Globals.ConvertToLong(Globals.theApp.dsStiErgebnis.Field("Ges_Stueckzahl").lVal) + lDiff;
+                Globals.theApp.dsStiErgebnis.Field("Ges_Stueckzahl").lVal = lMax + Math.Sign(lDiff);
                 Globals.theApp.dsStiErgebnis.SaveDs();
+                lDiff -= Math.Sign(lDiff);
             }
         }
 
@@ -104,6 +105,18 @@ namespace BraroNix
         {
             if (ActField != null)
                 ActField.AfterInput();
+        }
+
+        /// <summary>
+        /// Tapping the Waldort field opens the forest locations, as in the log and firewood entry.
+        /// </summary>
+        public override void FieldEntered(string lastfield)
+        {
+            if (lastfield == "Waldort")
+            {
+                tbPolterNr.Focus();
+                btWaldort_Click(null, null);
+            }
         }
 
         // Kopf2: no keyboard of this form carries this key, so it is never pressed.
