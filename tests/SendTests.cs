@@ -93,7 +93,10 @@ public class SendTests
             ((TextBoxDb)App.app.formHolzNH.Controls.Find("tbNHMenge", true)[0]).Text = "0.50";
             App.Click(App.app.formHolzNH, "btEnter");
             Assert.Same(App.app.formVorschau, App.app.activeForm);
+            Assert.False(App.app.formVorschau.Controls.Find("rtbAusdruck", true)[0].Visible); // the print keys stay usable
             Assert.Equal("Fi 215 6 28, Bu 126 8 22", NH(id));
+            App.Click(App.app.formVorschau, "btClose");
+            Assert.Same(App.app.formSelDsg, App.app.activeForm);
             App.app.dsLos.Reset("Losnummer = 996 AND ID_FILE = " + id);
             Assert.Equal(1, App.app.dsLos.RecordCount);
             App.app.SwitchToForm(App.app.formMain);

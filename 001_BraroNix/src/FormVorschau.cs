@@ -175,13 +175,7 @@ namespace BraroNix {
             if ((object)((ClassAppBase)Globals.theApp).oldForm == (object)Globals.theApp.formSelLos && iLos != -1) {
                 this.timer1.Enabled = true;
             } else {
-                // Arriving from formHolzNH goes straight to the print keyboard and shows the
-                // checkNurNh option, skipping the general or filtered choice.
-                if ((object)((ClassAppBase)Globals.theApp).oldForm == (object)Globals.theApp.formHolzNH) {
-                    this.SetAusdruckKeyb();
-                    this.SetKeyboard(Keyboards.keyb_ausdruck);
-                    this.checkNurNh.Visible = true;
-                } else {
+                {
                     this.lbHA.Visible = false;
                     this.cbHA.Visible = false;
                     this.lbSo.Visible = false;
@@ -211,6 +205,13 @@ namespace BraroNix {
                     // of going back to the filter screen.
                     this.bAllgemein = true;
                     this.SetKeyboard(Keyboards.keyb_vorschau);
+                }
+                // Arriving from formHolzNH goes straight to the print keyboard and shows the
+                // checkNurNh option, skipping the general or filtered choice.
+                if ((object)((ClassAppBase)Globals.theApp).oldForm == (object)Globals.theApp.formHolzNH) {
+                    this.SetAusdruckKeyb();
+                    this.SetKeyboard(Keyboards.keyb_ausdruck);
+                    this.checkNurNh.Visible = true;
                 }
             }
         }
