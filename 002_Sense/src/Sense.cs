@@ -22,6 +22,8 @@ namespace Sense
 		{
 			InitializeComponent();
 			ShowInTaskbar = false;
+			// Without a window manager OnActivated never runs, so the border goes here too.
+			FormBorderStyle = FormBorderStyle.None;
 			this.Size = new Size(0,0);
 		}
 
@@ -66,6 +68,8 @@ namespace Sense
 			}
 			else
 				base.Show();
+			// Showing again does not raise it over forms created later (X11 without a window manager).
+			BringToFront();
 		} //Show
 
 		protected override void OnActivated(System.EventArgs e)
