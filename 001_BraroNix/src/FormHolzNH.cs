@@ -168,6 +168,7 @@ namespace BraroNix
         {
             c.Name = name;
             c.Text = text;
+            c.TabStop = false;
             this.Controls.Add(c);
             return c;
         }
