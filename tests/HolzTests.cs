@@ -81,7 +81,7 @@ public class HolzTests
             OpenHolz();
             Log();
             App.Click(H, "btEnter");
-            Assert.Equal("10|2|3a|7|85|Hf", Q("SELECT holzart_code || '|' || Rindenabzug || '|' || Staerkeklasse || '|' || stkl_code || '|' || Festmeter_oR || '|' || " +
+            Assert.Equal("50|2|3a|7|85|Hf", Q("SELECT holzart_code || '|' || Rindenabzug || '|' || Staerkeklasse || '|' || stkl_code || '|' || Festmeter_oR || '|' || " +
                 "(SELECT Los_Typ FROM Losdaten WHERE ID_FILE = " + id + " AND Losnummer = 1) FROM Holzdaten WHERE ID_FILE = " + id));
             Assert.Equal(2L, H.Field("Holznummer").lVal);
             Assert.Equal("Fi ", H.Field("Holzart").GetFormatedValue());

@@ -136,7 +136,7 @@ public class SendTests
     {
         App.Run(() =>
         {
-            long id = AddHab("SEND-J13", "D");
+            long id = AddHab("SEND-J13", "D", "Einschlagswert02", 30); // a spruce damage share, met by the spruce log
             AddLog(id, "Fi ", 2, 107);
             Select("SEND-J13");
             List<string> texts = App.Answer(DialogResult.Yes);

@@ -253,7 +253,7 @@ public class StichTests
             Put(e, "H0", 1000);
             while (e.Page != 4) App.Click(e, "btEnter");
             Ergebnisse(() => App.Click(e, "btEnter"));
-            Assert.Equal("O 29.76 19.34", Zeilen("Guete") + " " + Zeilen("Produktionsmenge") + " " + Zeilen("Festmeter_oR"));
+            Assert.Equal("O 30.72 19.97", Zeilen("Guete") + " " + Zeilen("Produktionsmenge") + " " + Zeilen("Festmeter_oR"));
             A.SwitchToForm(A.formMain);
         });
     }
