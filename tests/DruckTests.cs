@@ -75,7 +75,7 @@ public class DruckTests
         return Path.Combine(Globals.cfgAusdruck_Pfad, App.app.dsKopf.Load("Hab_Name").GetNoSpacesValue() + "_" + App.app.dsKopf.Load("Interne_ID").strVal + ".rtf");
     }
 
-    // J17: the general preview totals the HAB's logs per kind of timber.
+    // J17: the general preview totals the HAB's logs per kind of timber; the selected one filters them.
     [Fact]
     public void PreviewShowsTotals()
     {
@@ -87,6 +87,16 @@ public class DruckTests
             ListBox lb = (ListBox)V.Controls.Find("listBox1", true)[0];
             Assert.Equal("        3.15 fm oR          3", lb.Items[2].ToString().TrimEnd());
             Assert.Contains("3.50 rm mR     1", lb.Items[7].ToString());
+            // Selektiert with Los = 2 -> Starten: the Langholz tab lists lot 2's logs only.
+            App.Click(V, "btSelektiert");
+            ComboBox cbLos = (ComboBox)V.Controls.Find("cbLos", true)[0];
+            cbLos.SelectedItem = cbLos.Items.Cast<string>().Single(i => i.Trim() == "2");
+            App.Click(V, "btStarten");
+            App.Answer(DialogResult.OK); // a FillTable error, where the SQL is refused
+            ((Button)V.Controls.Find("btLangholz", true)[0]).PerformClick();
+            string lang = string.Join("|", ((ListBox)V.Controls.Find("listBox2", true)[0]).Items.Cast<object>());
+            Assert.Contains(" Fi  L  C   2b        1.10fm", lang);
+            Assert.DoesNotContain("Tei", lang);
             App.app.SwitchToForm(App.app.formMain);
         });
     }

@@ -168,6 +168,10 @@ namespace System.Data.SqlServerCe
                 "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
             if (Regex.IsMatch(s, @"^\s*(CREATE|ALTER)\s+TABLE\b", RegexOptions.IgnoreCase))
                 s = Regex.Replace(s, @"\b(N?VARCHAR|N?CHAR|NTEXT)\b(\s*\(\s*\d+\s*\))?", "$0 COLLATE SQLCE", RegexOptions.IgnoreCase);
+            // SQL Server Compact ends a number at the first letter ("= 2ORDER BY" is 2 and ORDER); SQLite needs a blank.
+            // Quoted strings and names are passed over.
+            s = Regex.Replace(s, @"'(?:[^']|'')*'|""(?:[^""]|"""")*""|\[[^\]]*\]|(?<![\w.@$#])\d+(?:\.\d+)?(?=[A-Za-z_])(?![eE][-+]?\d)",
+                m => m.Value[0] == '\'' || m.Value[0] == '"' || m.Value[0] == '[' ? m.Value : m.Value + " ");
             if (cmd.CommandText != s)
                 cmd.CommandText = s;
             return cmd;
