@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Sense;
 using Xunit;
@@ -58,5 +60,30 @@ public class InputTests
         Assert.True(keyb.MouseUp(form, 150, 520));
         Assert.Equal(1, ok);
         Assert.Equal(1, alt);
+    }
+
+    [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+    [DllImport("libX11")] static extern int XGetWindowAttributes(IntPtr display, IntPtr window, int[] attributes);
+    [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+    // The field message is seen on a second screen too: its X window stays viewable when the owner changes (mono, X11).
+    [Fact]
+    public void FieldMessageSeenOnEachScreen()
+    {
+        App.Run(() =>
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            foreach (FormBase form in new FormBase[] { App.app.formSelFile, App.app.formMain })
+            {
+                App.app.SwitchToForm(form);
+                App.app.ShowMessageHard("Test");
+                Application.DoEvents();
+                int[] attributes = new int[34]; // XWindowAttributes (136 bytes), map_state at byte 92
+                XGetWindowAttributes(display, App.app.formMessage.Handle, attributes);
+                Assert.Equal(2, attributes[23]); // IsViewable
+            }
+            App.app.HideMessage();
+            XCloseDisplay(display);
+        });
     }
 }

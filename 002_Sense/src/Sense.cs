@@ -57,6 +57,10 @@ namespace Sense
 				width = form.Width - left;
 				height = height * 2 - 13;
 			}
+			// Under mono a changed owner moves the window into mono's unmapped 1x1 window (X11), where it
+			// is never seen. So the owner is set first and the window made anew, on top of the screen.
+			Owner = form;
+			RecreateHandle();
 			// The extra 30 is added after scaling.
 			this.Bounds = new Rectangle(form.Left + left, form.Top + top + 30, width, height);
 			// The 3-pixel inset keeps the label inside the red frame.
@@ -68,8 +72,6 @@ namespace Sense
 			}
 			else
 				base.Show();
-			// Showing again does not raise it over forms created later (X11 without a window manager).
-			BringToFront();
 		} //Show
 
 		protected override void OnActivated(System.EventArgs e)
