@@ -41,7 +41,7 @@ public class HolzTests
     }
 
     // A value chosen on the field's keyboard: set, marked changed, calculated.
-    static void Put(FormDb f, string field, object v)
+    internal static void Put(FormDb f, string field, object v)
     {
         TextBoxDb tb = f.Controls.OfType<TextBoxDb>().First(t => t.DbField.Name == field);
         if (v is string || v == null && tb.DbField.Type == ValidationType.Text) tb.SetValue((string)v);
@@ -57,7 +57,7 @@ public class HolzTests
     }
 
     // A Fichte log: L SH B, 12 m, 32 cm with bark, lot 1, forest location 1.
-    static void Log(params object[] fv)
+    internal static void Log(params object[] fv)
     {
         Fill(H, "Holzart", "Fi", "Sorte", "L", "Verwendungssorte", "SH", "Guete", "B", "Laenge", 1200, "Durchmesser_oR", 32,
             "Farbe", "ge", "Losnummer_Holz", 1, "Wer", 1, "Wie", 1, "BHD_Gruppe", 2, "MBT_Befahrbarkeit", "J");

@@ -162,6 +162,32 @@ public class PolterTests
         });
     }
 
+    // The first log saved into a pile entered by hand recalculates that pile: the row keeps its position and comment,
+    // its totals become those of the log.
+    [Fact]
+    public void FirstLogIntoHandMadePile()
+    {
+        App.Run(() =>
+        {
+            long hab = Hab("PT-ERSTER");
+            long id = Case("PT-ERSTER", hab);
+            Add(A.dsPolterSatz, "ID_FILE", id, "Polter_Nr", 1, "Losnummer", 15, "Einheit", "fm", "Stueckzahl", 2, "Produktionsmenge", 214,
+                "Longitude_Grad", 10, "Longitude_Min", 29, "Longitude_Sek", 4619, "Kommentar", "AM WEG");
+            A.dsKopf.Reset("identity_id = " + hab);
+            Globals.ID_File = hab;
+            A.SwitchToForm(A.formSelDsg);
+            App.Click(A.formSelDsg, "btHolzdaten");
+            HolzTests.Log("Polter_Nr", 1, "Losnummer_Holz", 15);
+            App.Click(A.formHolz, "btEnter");
+            A.dsKopf.Reset(null);
+            Assert.Equal("AM WEG", Get(A.dsPolterSatz, "Polter_Nr = 1 AND ID_FILE = " + id, "Kommentar").GetNoSpacesValue());
+            Assert.Equal(4619, Get(A.dsPolterSatz, "Polter_Nr = 1 AND ID_FILE = " + id, "Longitude_Sek").lVal);
+            Assert.Equal("1 85", Get(A.dsPolterSatz, "Polter_Nr = 1 AND ID_FILE = " + id, "Stueckzahl").lVal + " " +
+                Get(A.dsPolterSatz, "Polter_Nr = 1 AND ID_FILE = " + id, "Produktionsmenge").lVal);
+            A.SwitchToForm(A.formMain);
+        });
+    }
+
     // J21: Karte on the pile list shows every pile with coordinates at its stored position; a case without any says so.
     [Fact]
     public void AllPilesOnMap()

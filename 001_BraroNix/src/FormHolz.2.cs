@@ -428,7 +428,7 @@ namespace BraroNix
         {
           long lPolter_Nr = Globals.theApp.ConvertToLong(Dataset.Load("Polter_Nr").lVal);
           long lLosnummer = Globals.theApp.ConvertToLong(Dataset.Load("Losnummer_Holz").lVal);
-          Globals.theApp.PolterAktualisieren(lPolter_Nr, lLosnummer, 0, 0, false, false, true);
+          Globals.theApp.PolterAktualisieren(lPolter_Nr, lLosnummer, lPolter_Nr, lLosnummer, false, false, true);
         }
         MoveNext();
         // The backup check runs after MoveNext, so its Eof test sees the position that follows the

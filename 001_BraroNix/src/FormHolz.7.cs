@@ -211,7 +211,7 @@ namespace BraroNix
                     return;
                 ChangePolterNrKlst();
                 if (Dataset.Load("sumbem").GetFormatedValue() != "*Sum*")
-                    Globals.theApp.PolterAktualisieren(Globals.theApp.ConvertToLong(Dataset.Load("Polter_Nr").lVal), Globals.theApp.ConvertToLong(Dataset.Load("Losnummer_Holz").lVal), 0, 0, false, false, true);
+                    Globals.theApp.PolterAktualisieren(Globals.theApp.ConvertToLong(Dataset.Load("Polter_Nr").lVal), Globals.theApp.ConvertToLong(Dataset.Load("Losnummer_Holz").lVal), Globals.theApp.ConvertToLong(Dataset.Load("Polter_Nr").lVal), Globals.theApp.ConvertToLong(Dataset.Load("Losnummer_Holz").lVal), false, false, true);
                 if (bPolterEnde)
                     MoveNext();
             }
