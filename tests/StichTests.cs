@@ -304,6 +304,13 @@ public class StichTests
                 q.Select(t => t.Substring(t.IndexOf(' ') + 1).Replace(" OK", "")));
             Assert.Equal("800 800 801", string.Join(" ", Enumerable.Range(0, f.Dataset.RecordCount).Select(i => { f.Dataset.Index = i; return f.Dataset.Load("Losnummer_Holz").GetNoSpacesValue(); })));
             Assert.Equal("Brennholzpolter 2", Los(801, "Losname").GetNoSpacesValue());
+            // The first entry moves to pile 2 while the second keeps pile 1: lot 800 keeps its name.
+            A.SwitchToForm(A.formSelDsg);
+            App.Click(A.formSelDsg, "btBrennholz");
+            while (!f.Dataset.Bof) f.MovePrev();
+            Put(f, "Polter_Nr", 2);
+            Speichern(f);
+            Assert.Equal("Brennholzpolter 1", Los(800, "Losname").GetNoSpacesValue());
             A.SwitchToForm(A.formMain);
         });
     }

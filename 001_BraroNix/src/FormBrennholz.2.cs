@@ -231,10 +231,10 @@ namespace BraroNix
                     Globals.theApp.dsLos.Field("Verkaufsmaß").lVal = Globals.long_produktionsmass[0];
                     Globals.theApp.dsLos.SaveDs();
                 }
-                else
+                else if (!bold)
                 {
-                    // When no lot is added, the lot row for the old number gets the current pile
-                    // name and measurement method.
+                    // When no lot is added and the record did not join an existing pile, the lot
+                    // row for the old number gets the current pile name and measurement method.
                     Globals.theApp.dsLos.MoveFirst();
                     while (!Globals.theApp.dsLos.Eof)
                     {
