@@ -161,9 +161,9 @@ namespace BraroNix
                                 if (Globals.theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue() == "fm oR ")
                                     sumfm = sumfm + Globals.ConvertToLong(Globals.theApp.dsHolz.Load("Produktionsmenge").lVal);
                                 if (Globals.theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue() == "rm mR ")
-                                    sumrm = sumrm + Globals.theApp.dsHolz.Load("Produktionsmenge").lVal.Value;
+                                    sumrm = sumrm + Globals.ConvertToLong(Globals.theApp.dsHolz.Load("Produktionsmenge").lVal);
                                 if (Globals.theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue() == "s mR  ")
-                                    sums = sums + Globals.theApp.dsHolz.Load("Produktionsmenge").lVal.Value;
+                                    sums = sums + Globals.ConvertToLong(Globals.theApp.dsHolz.Load("Produktionsmenge").lVal);
 
                                 if (Globals.theApp.dsHolz.Load("sumbem").GetFormatedValue() == "*")
                                     rtbAusdruck.SelectedText = "S";
