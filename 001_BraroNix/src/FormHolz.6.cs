@@ -377,7 +377,7 @@ namespace BraroNix
                 long jl = Globals.durchm_min[kl];
                 long ji = Globals.durchm_min[kl + 1];
                 // ki is the taper over half the length in mm (0.9 cm per m): length 1000 gives 45.
-                ki = (long) ((9 * ((float) Field("Laenge").lVal) / 200 + 0.5));
+                ki = (long) ((9 * ((float) Globals.ConvertToLong(Field("Laenge").lVal)) / 200 + 0.5));
                 // kj is the top diameter in mm, compared with durchm_min: s=33, ki=45 gives 285.
                 kj = (long) ((s * 10 - ki + 0.5));
 
@@ -403,7 +403,7 @@ namespace BraroNix
                     }
                     else
                     {
-                        kh = (long) (((float) Field("Laenge").lVal) - ((float) (jj * 9 / 1000)) + kj / 10 + 0.5);
+                        kh = (long) (((float) Globals.ConvertToLong(Field("Laenge").lVal)) - ((float) (jj * 9 / 1000)) + kj / 10 + 0.5);
                         if (kh < jl || kh >= ji)
                         {
                             if (!bPlausi1)
