@@ -197,23 +197,40 @@ namespace BraroNix
 					string strBk = Globals.cfgBackup_Pfad;
 					// Column 0 holds the bare file name added in SetApp.
 					string strQuelle = strBk + "\\" + myGrid1.Rows[myGrid1.ActiveRowIndex][0];
+					string strAlt = Globals.theApp.dbfile + ".sdf.alt";
 					try
                     {
 						// The open connection holds the .sdf file, so it must be released before
 						// the delete and copy.
 						Globals.theApp.CloseConnection();
 						// File.Copy without overwrite throws if the target exists, so the old file
-						// is deleted first. Delete does not throw on a missing file.
-						File.Delete(Globals.theApp.dbfile + ".sdf");
+						// is moved aside first and put back if the copy fails.
+						File.Delete(strAlt);
+						if (File.Exists(Globals.theApp.dbfile + ".sdf"))
+							File.Move(Globals.theApp.dbfile + ".sdf", strAlt);
 						File.Copy(strQuelle, Globals.theApp.dbfile + ".sdf");
 
 						Globals.theApp.OpenConnection();
+						File.Delete(strAlt);
 					}
 					catch (Exception ex)
 					{
 						((ClassAppBase)Globals.theApp).ShowMessageOk(ex.Message);
-						// Returning here skips reloading and Close, with the connection possibly
-						// still closed.
+						try
+						{
+							Globals.theApp.CloseConnection();
+							if (File.Exists(strAlt))
+							{
+								File.Delete(Globals.theApp.dbfile + ".sdf");
+								File.Move(strAlt, Globals.theApp.dbfile + ".sdf");
+							}
+							Globals.theApp.OpenConnection();
+						}
+						catch (Exception ex2)
+						{
+							((ClassAppBase)Globals.theApp).ShowMessageOk(ex2.Message);
+						}
+						// Returning here skips reloading and Close.
 						return;
 					}
 					Globals.theApp.ReadSystem();
@@ -265,7 +282,7 @@ namespace BraroNix
 				else
 				{
 					brushLbK = new SolidBrush(theApp.ForeColorLabel[0]);
-					FontTitle = ((ClassAppBase)Globals.theApp).activeForm.lbHeader.Font;
+					FontTitle = this.Font;
 				}
 					
 				Rectangle reBk = new Rectangle(0, 0, Width, (int)(theApp.PanelTopHeight * theApp.fFactorY));
