@@ -183,7 +183,7 @@ namespace BraroNix
                 {
                     // Any repeated sample number sets the hit. The scan goes on to the end,
                     // because a single hit is enough to block the form.
-                    if (Dataset.Load("Sti_Nummer").lVal.Value == lSti)
+                    if (Dataset.Load("Sti_Nummer").lVal == lSti)
                         bHit=true;
                     Dataset.MoveNext();
                 }
