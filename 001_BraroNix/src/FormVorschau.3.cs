@@ -44,7 +44,7 @@ namespace BraroNix
 			// be written more than once with partial totals.
 			Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName
 			+ " WHERE ID_FILE = " + Globals.ID_File.ToString ()
-			+ " AND (Sorte = 'L ' OR Sorte = 'H ' OR Sorte = 'IL' OR Sorte = 'SW') " + sWhere + "ORDER BY Holzart, Entrindungszustand, Sorte, Guete, Staerkeklasse");
+			+ " AND (Sorte = 'L ' OR Sorte = 'H ' OR Sorte = 'IL' OR Sorte = 'SW') " + sWhere + " ORDER BY Holzart, Entrindungszustand, Sorte, Guete, Staerkeklasse");
 			
 			// Nullable counters and sums per group level: per diameter class (GO), quality (GU),
 			// assortment (SP), species (HO), species plus bark state (HA) and grand total (ST).
