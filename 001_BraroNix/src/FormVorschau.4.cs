@@ -48,7 +48,7 @@ namespace BraroNix
             // (species, debarking, assortment, quality). Otherwise one group would show up as
             // several scattered subtotal lines. 'S ' and 'IS' are matched with the padding as
             // stored, so the trailing space is part of the value.
-            Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND (Sorte = 'S ' OR Sorte = 'IS') " + sWhere + "ORDER BY Holzart, Entrindungszustand, Sorte, Guete");
+            Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND (Sorte = 'S ' OR Sorte = 'IS') " + sWhere + " ORDER BY Holzart, Entrindungszustand, Sorte, Guete");
             // Counters and sums run at five levels: whole query (S), species (H), species plus
             // debarking plus assortment (E), detail (L), and species plus debarking.
             long? lStuecke = 0, lStueckeL = 0, lStueckeE = 0, lStueckeH = 0, lStueckeS = 0;
@@ -154,7 +154,7 @@ namespace BraroNix
             // The ORDER BY must match the break order below: species, debarking, assortment,
             // diameter class. Only 'B ' rows are read here, so the assortment level holds a single
             // value per species and debarking state.
-            Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND (Sorte = 'B ') " + sWhere + "ORDER BY Holzart, Entrindungszustand, Sorte, Staerkeklasse");
+            Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND (Sorte = 'B ') " + sWhere + " ORDER BY Holzart, Entrindungszustand, Sorte, Staerkeklasse");
             long? lStuecke = 0, lStueckeL = 0, lStueckeE = 0, lStueckeH = 0, lStueckeS = 0;
             long? lStCm = 0, lStCmL = 0, lStCmE = 0, lStCmH = 0, lStCmS = 0;
             string sE = null, sG = null, sS = null, sA = null;
