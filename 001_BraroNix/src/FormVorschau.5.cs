@@ -193,7 +193,7 @@ namespace BraroNix
                                            Globals.theApp.dsWaldort.Field("Bestand").GetFormatedValue(),
                                            Globals.theApp.dsWaldort.Field("Flaeche").lVal,
                                            Globals.theApp.dsBrennholz.Load("Holzart").GetFormatedValue(),
-                                           Globals.theApp.dsBrennholz.Load("Festmeter_oR").lVal.Value / 100.0,
+                                           Globals.ConvertToDouble(Globals.theApp.dsBrennholz.Load("Festmeter_oR").lVal) / 100,
                                            0);
                     Globals.theApp.dsBrennholz.MoveNext();
                 }
