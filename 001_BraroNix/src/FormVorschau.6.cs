@@ -120,7 +120,8 @@ namespace BraroNix
                         strEinheit = Globals.theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue();
 
                         // For sorts "P " and "B " one entry stands for Stueckzahl pieces; every
-                        // other sort counts as one piece per entry. When Stueckzahl is null the
+                        // other sort counts as one piece per entry, except "S ", "IS", "HS" and
+                        // "L ", "H ", "IL", "SW" with Klammer_Kategorie "f". When Stueckzahl is null the
                         // piece counters for this first row keep their value from the reset above.
                         if (strSo == "P " || strSo == "B ")
                         {
@@ -139,7 +140,9 @@ namespace BraroNix
                                     lStkGes3 = Globals.theApp.dsHolz.Load("Stueckzahl").lVal;
                             }
                         }
-                        else
+                        else if (strSo != "S " && strSo != "IS" && strSo != "HS"
+                            && !((strSo == "L " || strSo == "H " || strSo == "IL" || strSo == "SW")
+                                && Globals.theApp.dsHolz.Load("Klammer_Kategorie").GetFormatedValue() == "f"))
                         {
                             lStkRi = lStkSo = 1;
                             if (Globals.theApp.dsHolz.Load("P_einheit_kurz").GetFormatedValue() == "fm oR ")
