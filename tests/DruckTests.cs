@@ -107,7 +107,9 @@ public class DruckTests
     {
         App.Run(() =>
         {
-            NewHab("DRUCK AUSDRUCK");
+            long id = NewHab("DRUCK AUSDRUCK");
+            // A mean-tree sample saved without its total piece count (only a soft check asks for it).
+            Add(App.app.dsStiKopf, "ID_FILE", id, "Sti_Type", 2, "Sti_Nummer", 2, "Sti_Name", "MITTEN", "Holzart", "Fi", "Sorte", "IL", "Losnummer_Holz", 2);
             OpenVorschau();
             Choose("btTitel", "btNummernteil", "btZusammen", "btStichprobe");
             var texts = App.Answer(DialogResult.Yes);
@@ -120,6 +122,7 @@ public class DruckTests
             Assert.Contains("EICHE WEG", rtf);
             Assert.Contains("3.50 rm mR", rtf);
             Assert.Contains("Menge insgesamt                              7.50 fm oR", rtf);
+            Assert.Contains("Stichprobenumfang [%]", rtf);
             App.app.SwitchToForm(App.app.formMain);
         });
     }

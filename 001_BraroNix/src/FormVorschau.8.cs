@@ -170,7 +170,8 @@ namespace BraroNix
                         long probestaemme = Globals.theApp.formStiEingabe.Probestaemme();
                         // Sample size as a whole-number percentage with integer division. For
                         // example, 37 sample logs out of 250 give 14, not 14.8.
-                        this.rtbAusdruck.SelectedText = "                      Stichprobenumfang [%] " + ((probestaemme * 100L) / Globals.ConvertToLong(Globals.theApp.dsStiKopf.Load("Ges_Stueckzahl").lVal));
+                        long gesStueckzahl = Globals.ConvertToLong(Globals.theApp.dsStiKopf.Load("Ges_Stueckzahl").lVal);
+                        this.rtbAusdruck.SelectedText = "                      Stichprobenumfang [%] " + (gesStueckzahl != 0L ? ((probestaemme * 100L) / gesStueckzahl).ToString() : string.Empty);
                         this.LineFeed();
                     }
                     // The marking distance is printed only for type 3 and only when it is filled
