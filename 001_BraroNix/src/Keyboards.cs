@@ -1019,7 +1019,7 @@ namespace BraroNix
         public static ClassKeyboard keyb_holzschaden2 = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, holzschaden_keys, Globals.text_holzschaden, Globals.long_holzschaden, "tbHolzschaden_Code2", 4, 4, keyb_empty);
         public static ClassKeyboard keyb_bhd = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, bhd_keys, Globals.text_bhd, Globals.long_bhd, "tbBHD_Gruppe", 4, 1, keyb_empty);
         public static ClassKeyboard keyb_bef = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, bef_keys, Globals.text_bef, Globals.long_bef, "tbMBT_Befahrbarkeit", 2, 1, keyb_empty);
-        public static ClassKeyboard keyb_lah_l = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, lah_l_keys, Globals.lah_l_text, Globals.lah_l, "tbLaengenaushaltung", 2, 1, keyb_empty);
+        public static ClassKeyboard keyb_lah_l = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, lah_l_keys, Globals.lah_l_text, Globals.lah_l, "tbLaengenaushaltung", 50, 1, keyb_empty);
         public static ClassKeyboard keyb_lah_il = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, lah_il_keys, Globals.text_la, Globals.long_la, "tbLaengenaushaltung", 4, 1, keyb_empty);
         public static ClassKeyboard keyb_wer = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, wer_keys, Globals.text_wer, Globals.long_wer, "tbWer", 4, 1, keyb_empty);
         public static ClassKeyboard keyb_wie = new ClassKeyboard(Globals.theApp, 0, 275, 800, 275, wie_keys, Globals.text_wie, Globals.long_wie, "tbWie", 4, 1, keyb_empty);
