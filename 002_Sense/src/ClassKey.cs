@@ -664,7 +664,7 @@ namespace Sense
 
 					ImageAttributes attr = new ImageAttributes();
 
-					g.DrawImage(Icon, destRect, 0, 0, Icon.Width, Icon.Height, GraphicsUnit.Pixel, attr);
+					g.DrawImage(Icon_Pressed, destRect, 0, 0, Icon_Pressed.Width, Icon_Pressed.Height, GraphicsUnit.Pixel, attr);
 				}
 
 				// Empty labels are not drawn. A null Text1 is not equal to "", so it still reaches
