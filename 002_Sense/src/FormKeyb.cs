@@ -274,11 +274,11 @@ namespace Sense
 			keyb.Shift=true;
 			keyb.Insert=true;
 
-			// When the current keyboard starts lower, is taller, starts further left or is wider
+			// When the current keyboard starts at another height, is taller, starts further left or is wider
 			// than the new one, the new keyboard's rectangle may not cover it. It is dropped so
 			// the whole form repaints.
 			if(ActKeyboard!=null && keyb!=null && keyb.Panel==false && ActKeyboard.Panel==false)
-				if(ActKeyboard.Top>keyb.Top || ActKeyboard.Height>keyb.Height || ActKeyboard.Left<keyb.Left || ActKeyboard.Width>keyb.Width) ActKeyboard=null; 
+				if(ActKeyboard.Top!=keyb.Top || ActKeyboard.Height>keyb.Height || ActKeyboard.Left<keyb.Left || ActKeyboard.Width>keyb.Width) ActKeyboard=null; 
 
 			if(ActKeyboard!=keyb)
 			{
