@@ -315,12 +315,25 @@ namespace Sense
                     d = SqlDbType.NVarChar;
                     l = Fields[i].Length;
                 }
+                else if (Fields[i].Type == ValidationType.DateTime)
+                {
+                    d = SqlDbType.DateTime;
+                    l = 8;
+                }
                 else
                 {
-                    // Every non-text field is bound as Int with size 4, including dates and BIGINT
-                    // columns.
-                    d = SqlDbType.Int;
-                    l = 4;
+                    // Numeric fields are bound as Int or BigInt, matching the column type chosen
+                    // in TestTable.
+                    if (Fields[i].Before + Fields[i].After < 8)
+                    {
+                        d = SqlDbType.Int;
+                        l = 4;
+                    }
+                    else
+                    {
+                        d = SqlDbType.BigInt;
+                        l = 8;
+                    }
                 }
                 iSqlCommand.Parameters.Add("@" + Fields[i].Name, d, l, Fields[i].Name);
                 uSqlCommand.Parameters.Add("@" + Fields[i].Name, d, l, Fields[i].Name);
@@ -577,14 +590,15 @@ namespace Sense
                 }
                 // alle Felder außer identity_id
                 copyfieldnames = copyfieldnames + ", (identity_id + 1) AS identity_id";
-                ExecuteNonQuery("INSERT INTO " + TableName + " SELECT * FROM TempInsert WHERE identity_id <= " + indentity_id);
-                ExecuteNonQuery("INSERT INTO " + TableName + " SELECT " + copyfieldnames + " FROM TempInsert WHERE identity_id >= " + indentity_id);
+                bool copied = ExecuteNonQuery("INSERT INTO " + TableName + " SELECT * FROM TempInsert WHERE identity_id <= " + indentity_id)
+                    && ExecuteNonQuery("INSERT INTO " + TableName + " SELECT " + copyfieldnames + " FROM TempInsert WHERE identity_id >= " + indentity_id);
                 ExecuteNonQuery("SET IDENTITY_INSERT " + TableName + " OFF");
 
                 // TempInsert löschen
-                ExecuteNonQuery("DROP TABLE TempInsert");
+                if (copied)
+                    ExecuteNonQuery("DROP TABLE TempInsert");
 
-                Reset(null);
+                ExecSql("SELECT * FROM " + TableName + " ORDER BY identity_id");
                 // After the copy the last row has the highest id; the identity seed is set one
                 // above it so later inserts don't collide.
                 MoveLast();
@@ -817,7 +831,7 @@ namespace Sense
             }
 
         }
-        public void ExecuteNonQuery(string sqlCommand)
+        public bool ExecuteNonQuery(string sqlCommand)
         {
             using(SqlCeCommand command = GlobalsDb.conn.CreateCommand())
             {
@@ -829,8 +843,10 @@ namespace Sense
                 catch(Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
+                    return false;
                 }
             }
+            return true;
         }
     }
 
