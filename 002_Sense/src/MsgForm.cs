@@ -480,6 +480,7 @@ namespace Sense
 			this.Name = "Form3Question";
 			this.Text = "FormQuestion";
 			this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form4Question_Paint);
+			((System.ComponentModel.ISupportInitialize)(this.btAll)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.btCancel)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.btNo)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.btYes)).EndInit();
