@@ -36,6 +36,7 @@ namespace Sense
 
         private byte[] m_soundBytes;
 		private string m_fileName;
+		private GCHandle m_pin;
 
 		public Sound(string fileName)
 		{
@@ -69,7 +70,17 @@ namespace Sense
 			if(m_fileName != null)
 				WCE_PlaySound(m_fileName, IntPtr.Zero, (int)(Flags.SND_FILENAME | Flags.SND_ASYNC));
 			else
+			{
+				if(!m_pin.IsAllocated)
+					m_pin = GCHandle.Alloc(m_soundBytes, GCHandleType.Pinned);
 				WCE_PlaySoundBytes(m_soundBytes, IntPtr.Zero, (int)(Flags.SND_MEMORY | Flags.SND_ASYNC));
+			}
+		}
+
+		~Sound()
+		{
+			if(m_pin.IsAllocated)
+				m_pin.Free();
 		}
 
 		/// <summary>
