@@ -679,6 +679,7 @@ namespace Sense
 					zeichenkette = zeichenkette.Remove(zeichenkette.Length - 1, 1);
 					sz = g.MeasureString(zeichenkette, this.Font);
 				}
+				g.Dispose();
 				Text =zeichenkette;
 				this.SelectionStart = 0;
 				ScrollToCaret();
