@@ -151,6 +151,10 @@ namespace Sense
                         base.OnLostFocus(e);
                     }
                 }
+                catch (FormatException)
+                {
+                    base.OnLostFocus(e);
+                }
                 catch
                 {
                 }
