@@ -239,7 +239,7 @@ namespace Sense
                 {
                     // Without point input, a numeric entry has no point, so it must not grow
                     // beyond MaxLength-1 digits.
-                    if (base.Text.Trim().Length == MaxLength - 1 && base.Text.IndexOf('.') == -1)
+                    if (base.SelectionLength == 0 && base.Text.Trim().Length == MaxLength - 1 && base.Text.IndexOf('.') == -1)
                     {
                         return false;
                     }
@@ -468,7 +468,21 @@ namespace Sense
                             int selectionStart = base.SelectionStart;
                             if (base.SelectionLength == 0)
                             {
-                                if (base.SelectionStart > 0)
+                                if (e.KeyCode == Keys.Delete)
+                                {
+                                    if (base.SelectionStart < base.Text.Length)
+                                    {
+                                        string text5 = base.Text.Substring(base.SelectionStart + 1);
+                                        if (ValidateFor == ValidationType.Numeric && base.Text[base.SelectionStart] == '.' && text5.IndexOfAny(new char[10] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' }) > -1)
+                                        {
+                                            break;
+                                        }
+                                        Text = base.Text.Remove(base.SelectionStart, 1);
+                                        Text += " ";
+                                        base.SelectionStart = selectionStart;
+                                    }
+                                }
+                                else if (base.SelectionStart > 0)
                                 {
                                     string text4 = base.Text.Substring(base.SelectionStart, base.Text.Length - base.SelectionStart);
                                     // Backspace directly after a point is refused while digits
