@@ -216,7 +216,7 @@ namespace BraroNix
                 if (cbLos.Text != "---") sWhere += " AND Losnummer_Holz = " + ToSqlNumber(cbLos.Text);
                 if (cbRo.Text != "---") sWhere += " AND Rottennummer = " + ToSqlNumber(cbRo.Text);
             }
-            Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND (Sorte = 'HS' OR Sorte = 'NH') " + sWhere + "ORDER BY Sorte, Holzart");
+            Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND (Sorte = 'HS' OR Sorte = 'NH') " + sWhere + " ORDER BY Sorte, Holzart");
             // A line per species within a sort, a total per sort; the share is taken of
             // m_lSonstFm, as in the Gesamt view.
             long? lStueckeL = 0, lStueckeS = 0, lMengeL = 0, lMengeS = 0;
