@@ -67,12 +67,12 @@ namespace BraroNix
                 // own row is skipped by comparing identities.
                 if (ende)
                 {
-                    if (this.Dataset.Load("Sti_Nummer").lVal.Value == haupt)
+                    if (this.Dataset.Load("Sti_Nummer").lVal == haupt)
                         bDS = true;
                 }
                 else
                 {
-                    if ((this.Dataset.Load("Sti_Nummer").lVal.Value == haupt) && (this.Dataset.Identity != id))
+                    if ((this.Dataset.Load("Sti_Nummer").lVal == haupt) && (this.Dataset.Identity != id))
                         bDS = true;
                 }
                 this.Dataset.MoveNext();
