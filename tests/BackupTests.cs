@@ -58,7 +58,7 @@ public class BackupTests
         return texts;
     }
 
-    // J24: Datensicherung -> Daten sichern copies the database as the next number; No makes none.
+    // Datensicherung -> Daten sichern copies the database as the next number; No makes none.
     [Fact]
     public void ManualBackupFromMenu()
     {
@@ -77,7 +77,7 @@ public class BackupTests
         });
     }
 
-    // J24b: a new HAB saved in its header opens the HAB menu, which makes an automatic backup.
+    // A new HAB saved in its header opens the HAB menu, which makes an automatic backup.
     [Fact]
     public void AutoBackupWhenHabOpens()
     {
@@ -95,7 +95,7 @@ public class BackupTests
         });
     }
 
-    // J25: restoring a backup replaces the live database after a safety backup of it.
+    // Restoring a backup replaces the live database after a safety backup of it.
     [Fact]
     public void RestoreReplacesDatabase()
     {
@@ -155,7 +155,7 @@ public class BackupTests
         });
     }
 
-    // J26: each MODELL-/MUSTER- HAB goes to <name>.xml with its lots; old xml files go, other HABs stay out.
+    // Each MODELL-/MUSTER- HAB goes to <name>.xml with its lots; old xml files go, other HABs stay out.
     [Fact]
     public void ModelHabsSavedAsXml()
     {
@@ -176,7 +176,7 @@ public class BackupTests
         });
     }
 
-    // J27: restoring replaces each model HAB by its xml copy; the old header's lots go with it.
+    // Restoring replaces each model HAB by its xml copy; the old header's lots go with it.
     [Fact]
     public void ModelHabsRestoredFromXml()
     {

@@ -7,7 +7,7 @@ using BraroNix;
 using Sense;
 using Xunit;
 
-// Preview and printouts (jobs J17/J18) of HABs entered through the program's datasets.
+// Preview and printouts of HABs entered through the program's datasets.
 public class DruckTests
 {
     static FormVorschau V => App.app.formVorschau;
@@ -75,7 +75,7 @@ public class DruckTests
         return Path.Combine(Globals.cfgAusdruck_Pfad, App.app.dsKopf.Load("Hab_Name").GetNoSpacesValue() + "_" + App.app.dsKopf.Load("Interne_ID").strVal + ".rtf");
     }
 
-    // J17: the general preview totals the HAB's logs per kind of timber; the selected one filters them.
+    // The general preview totals the HAB's logs per kind of timber; the selected one filters them.
     [Fact]
     public void PreviewShowsTotals()
     {
@@ -101,7 +101,7 @@ public class DruckTests
         });
     }
 
-    // J18: all four printouts for all lots are written as RTF with the entered data and their sums.
+    // All four printouts for all lots are written as RTF with the entered data and their sums.
     [Fact]
     public void PrintoutWritesRtf()
     {

@@ -5,7 +5,7 @@ using BraroNix;
 using Sense;
 using Xunit;
 
-// HAB list, header, model HAB, settings and user info (jobs J02, J04, J04b, J15, J16, J23, J28).
+// HAB list, header, model HAB, settings and user info.
 public class HabTests
 {
     static FormKopf K => App.app.formKopf;
@@ -67,7 +67,7 @@ public class HabTests
         Assert.Same(App.app.formSelDsg, App.app.activeForm);
     }
 
-    // J02: Back on the main menu asks before quitting; No keeps the program (Yes is tried by hand only).
+    // Back on the main menu asks before quitting; No keeps the program (Yes is tried by hand only).
     [Fact]
     public void QuitAsksFirst()
     {
@@ -80,7 +80,7 @@ public class HabTests
         });
     }
 
-    // J04: Holzaufnahmebücher -> Neu -> header pages 1 and 2 -> HAB menu with the new header.
+    // Holzaufnahmebücher -> Neu -> header pages 1 and 2 -> HAB menu with the new header.
     [Fact]
     public void NewHabWithHeader()
     {
@@ -90,8 +90,8 @@ public class HabTests
             App.Click(S, "btNeu");
             Assert.Same(K, App.app.activeForm);
             Box(K, "tbBetrieb").SetValue(4711);
-            SaveKopf("HAB-J04");
-            Assert.Equal(Globals.ID_File, Hab("HAB-J04"));
+            SaveKopf("HAB-NEU");
+            Assert.Equal(Globals.ID_File, Hab("HAB-NEU"));
             Assert.Equal(4711, App.app.dsKopf.Field("Betrieb").lVal);
             Assert.Equal(DateTime.Now.Year, App.app.dsKopf.Field("HHJahr").lVal);
             Assert.Equal("N", App.app.dsKopf.Field("Einschlagsursache").GetNoSpacesValue());
@@ -100,20 +100,20 @@ public class HabTests
         });
     }
 
-    // J04b: Kopfsatz des HABs -> damage key Insekten/Buche takes 40 % -> saved; the change drops the case check.
+    // Kopfsatz des HABs -> damage key Insekten/Buche takes 40 % -> saved; the change drops the case check.
     [Fact]
     public void EditHeaderDamageKeys()
     {
         App.Run(() =>
         {
-            long id = AddHab("HAB-J04B");
+            long id = AddHab("HAB-SCHADEN");
             App.app.dsKopf.Reset(null); App.app.dsKopf.MoveLast(); App.app.dsKopf.Read();
             App.app.dsKopf.Field("Fallpruefung").lVal = 1;
             App.app.dsKopf.SaveDs();
-            Select("HAB-J04B");
+            Select("HAB-SCHADEN");
             App.Click(S, "btEnter");
             App.Click(App.app.formSelDsg, "btKopfdaten");
-            Assert.Equal("HAB-J04B", Box(K, "tbHab_Name").Text);
+            Assert.Equal("HAB-SCHADEN", Box(K, "tbHab_Name").Text);
             App.Click(K, "bt21");
             TextBoxDb prozent = Box(K, "tbProzent");
             Assert.Same(prozent, App.app.formKopf.ActField);
@@ -122,7 +122,7 @@ public class HabTests
             Assert.Equal("40 %", Keyboards.keyb_einschlagsursache.keys[17].Text1.Trim());
             Assert.Equal("J", Box(K, "tbEinschlagsursache").Text.Trim());
             SaveKopf(null);
-            Assert.Equal(id, Hab("HAB-J04B"));
+            Assert.Equal(id, Hab("HAB-SCHADEN"));
             Assert.Equal(40, App.app.dsKopf.Field("Einschlagswert21").lVal);
             Assert.Equal("J", App.app.dsKopf.Field("Einschlagsursache").strVal);
             Assert.NotEqual(1, App.app.dsKopf.Field("Fallpruefung").lVal);
@@ -130,7 +130,7 @@ public class HabTests
         });
     }
 
-    // J15: Löschen asks twice for an unsent HAB; No keeps it, Yes deletes it with its rows and no other HAB.
+    // Löschen asks twice for an unsent HAB; No keeps it, Yes deletes it with its rows and no other HAB.
     [Fact]
     public void DeleteHab()
     {
@@ -155,7 +155,7 @@ public class HabTests
         });
     }
 
-    // J16: Modell makes the one MODELL-HAB (again: it replaces the old; lots 800-899 stay out); Neu takes its header and lots.
+    // Modell makes the one MODELL-HAB (again: it replaces the old; lots 800-899 stay out); Neu takes its header and lots.
     [Fact]
     public void ModelHabAndNewHabFromIt()
     {
@@ -187,7 +187,7 @@ public class HabTests
         });
     }
 
-    // J23: Einstellungen toggles and stores each setting at once; the duplicate number check stays on.
+    // Einstellungen toggles and stores each setting at once; the duplicate number check stays on.
     [Fact]
     public void SettingsToggle()
     {
@@ -210,7 +210,7 @@ public class HabTests
         });
     }
 
-    // J28: User-Info stores office, district and author on three pages; a new HAB starts with them.
+    // User-Info stores office, district and author on three pages; a new HAB starts with them.
     [Fact]
     public void UserInfoGivesNewHabDefaults()
     {

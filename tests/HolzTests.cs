@@ -6,7 +6,7 @@ using BraroNix;
 using Sense;
 using Xunit;
 
-// Logs one by one and summarised, forest locations, lots, presets, favourite species (J05, J06, J09, J10, J11, J11b).
+// Logs one by one and summarised, forest locations, lots, presets, favourite species.
 public class HolzTests
 {
     static BraroNixAppClass A => App.app;
@@ -72,7 +72,7 @@ public class HolzTests
         Assert.Same(H, A.activeForm);
     }
 
-    // J05: a log saved with codes, bark deduction, class and volume; the next is prefilled, a 5 cm diameter refused.
+    // A log saved with codes, bark deduction, class and volume; the next is prefilled, a 5 cm diameter refused.
     [Fact]
     public void LogsEnteredOneByOne()
     {
@@ -93,7 +93,7 @@ public class HolzTests
         });
     }
 
-    // J05 keys: copy, duplicate number, search, delete, delete in sequence.
+    // Log keys: copy, duplicate number, search, delete, delete in sequence.
     [Fact]
     public void LogKeysCopySearchDelete()
     {
@@ -131,7 +131,7 @@ public class HolzTests
         });
     }
 
-    // J06: a summarised measure is refused in a lot of single-log measuring (10) and taken in a sample lot (21).
+    // A summarised measure is refused in a lot of single-log measuring (10) and taken in a sample lot (21).
     [Fact]
     public void SummarisedMeasure()
     {
@@ -151,7 +151,7 @@ public class HolzTests
         });
     }
 
-    // J09: a forest location defined (a digit as Unterabteilung refused) and chosen for a log.
+    // A forest location defined (a digit as Unterabteilung refused) and chosen for a log.
     [Fact]
     public void ForestLocation()
     {
@@ -179,7 +179,7 @@ public class HolzTests
         });
     }
 
-    // J10: a lot defined (a firewood number refused) and chosen in log entry via the lot list.
+    // A lot defined (a firewood number refused) and chosen in log entry via the lot list.
     [Fact]
     public void LotDefinedAndChosen()
     {
@@ -207,7 +207,7 @@ public class HolzTests
         });
     }
 
-    // J11: a preset stored from log entry (an unknown lot refused) and applied to a new log.
+    // A preset stored from log entry (an unknown lot refused) and applied to a new log.
     [Fact]
     public void PresetAppliedToNewLog()
     {
@@ -233,7 +233,7 @@ public class HolzTests
         });
     }
 
-    // J11b: a favourite species put on key 1 (none chosen refused); the species keyboard lists each species once.
+    // A favourite species put on key 1 (none chosen refused); the species keyboard lists each species once.
     [Fact]
     public void FavouriteSpecies()
     {

@@ -9,7 +9,7 @@ using GeoViewer;
 using Sense;
 using Xunit;
 
-// Pile cases from a HAB and by hand, piles with lot and map position, all piles on the map, case check, mark, send, delete (J19-J22).
+// Pile cases from a HAB and by hand, piles with lot and map position, all piles on the map, case check, mark, send, delete.
 public class PolterTests
 {
     static BraroNixAppClass A => App.app;
@@ -101,7 +101,7 @@ public class PolterTests
     static double Deg(ClassDbDataset ds, string axis) =>
         ds.Load(axis + "_Grad").lVal.Value + ds.Load(axis + "_Min").lVal.Value / 60.0 + ds.Load(axis + "_Sek").lVal.Value / 360000.0;
 
-    // J19: HAB-Übernahme takes the HAB's header and Interne_ID, a second one opens the existing case;
+    // HAB-Übernahme takes the HAB's header and Interne_ID, a second one opens the existing case;
     // by hand Enter without a name is refused, then the case gets its own Interne_ID.
     [Fact]
     public void PileCaseFromHabAndByHand()
@@ -132,7 +132,7 @@ public class PolterTests
         });
     }
 
-    // J20: Polterdaten -> Polter-Nr. and Los take pieces, volume and unit from the HAB's logs; Karte anzeigen ->
+    // Polterdaten -> Polter-Nr. and Los take pieces, volume and unit from the HAB's logs; Karte anzeigen ->
     // a tap -> Fertig puts the position into the pile as degrees/minutes/seconds; Enter saves it.
     [Fact]
     public void PileWithLotAndMapPosition()
@@ -188,7 +188,7 @@ public class PolterTests
         });
     }
 
-    // J21: Karte on the pile list shows every pile with coordinates at its stored position; a case without any says so.
+    // Karte on the pile list shows every pile with coordinates at its stored position; a case without any says so.
     [Fact]
     public void AllPilesOnMap()
     {
@@ -218,7 +218,7 @@ public class PolterTests
         });
     }
 
-    // J22: Fallprüfung passes when the piles' pieces match the lot, DÜ markieren marks the case, Senden writes the pile file
+    // Fallprüfung passes when the piles' pieces match the lot, DÜ markieren marks the case, Senden writes the pile file
     // into the temp folder and a mail with it into the outbox and counts the send; Löschen asks once for the sent case and removes it with its piles.
     [Fact]
     public void CheckMarkSendDelete()

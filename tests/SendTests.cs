@@ -7,7 +7,7 @@ using BraroNix;
 using Sense;
 using Xunit;
 
-// Case check with NH split, mark and send of HABs (jobs J12, J13, J14).
+// Case check with NH split, mark and send of HABs.
 public class SendTests
 {
     static FormSelFile S => App.app.formSelFile;
@@ -76,16 +76,16 @@ public class SendTests
         return Directory.GetFiles(Globals.cfgTemp_Pfad, "*.dat").Single(f => File.ReadAllText(f).Contains(name));
     }
 
-    // J12: Fallprüfung of a type-N HAB passes, adds NH sum rows (lot 996) per species and BHD group
+    // Fallprüfung of a type-N HAB passes, adds NH sum rows (lot 996) per species and BHD group
     // (Fi group 2: 6 %, Bu group 2: 8 %) and opens the NH split, which shares the entered NH-Menge by them.
     [Fact]
     public void CaseCheckWithNhSplit()
     {
         App.Run(() =>
         {
-            long id = AddHab("SEND-J12", "N");
+            long id = AddHab("SEND-FALL", "N");
             AddLog(id, "Fi ", 2, 107); AddLog(id, "Fi ", 2, 108); AddLog(id, "Bu ", 2, 126);
-            Select("SEND-J12");
+            Select("SEND-FALL");
             App.Click(S, "btFallpruefung");
             Assert.Same(App.app.formHolzNH, App.app.activeForm);
             Assert.Equal(1, Kopf(id, "Fallpruefung"));
@@ -130,21 +130,21 @@ public class SendTests
         });
     }
 
-    // J13: DÜ markieren on an unchecked HAB offers the case check, runs it and marks; pressed again, it unmarks.
+    // DÜ markieren on an unchecked HAB offers the case check, runs it and marks; pressed again, it unmarks.
     [Fact]
     public void MarkForTransfer()
     {
         App.Run(() =>
         {
-            long id = AddHab("SEND-J13", "D", "Einschlagswert02", 30); // a spruce damage share, met by the spruce log
+            long id = AddHab("SEND-MARK", "D", "Einschlagswert02", 30); // a spruce damage share, met by the spruce log
             AddLog(id, "Fi ", 2, 107);
-            Select("SEND-J13");
+            Select("SEND-MARK");
             List<string> texts = App.Answer(DialogResult.Yes);
             App.Click(S, "btDueMark");
             Assert.Contains("keine Fallprüfung", texts[0]);
             Assert.Equal(1, Kopf(id, "Fallpruefung"));
             Assert.Equal(1, Kopf(id, "Due_Status"));
-            Select("SEND-J13");
+            Select("SEND-MARK");
             App.Click(S, "btDueMark");
             Assert.Equal(0, Kopf(id, "Due_Status"));
             App.app.SwitchToForm(App.app.formMain);
@@ -167,16 +167,16 @@ public class SendTests
         });
     }
 
-    // J14: HABs senden writes the .dat file, whose read-back check passed (the verified copy lies in LOG1),
+    // HABs senden writes the .dat file, whose read-back check passed (the verified copy lies in LOG1),
     // puts the mail with it into the outbox, counts Anzahl_Due up and clears the mark.
     [Fact]
     public void SendMarkedHab()
     {
         App.Run(() =>
         {
-            long id = AddHab("SEND-J14", "D", "Due_Status", 1, "Fallpruefung", 1);
+            long id = AddHab("SEND-DAT", "D", "Due_Status", 1, "Fallpruefung", 1);
             AddLog(id, "Fi ", 2, 107);
-            string file = Send("SEND-J14", out string text), name = Path.GetFileName(file);
+            string file = Send("SEND-DAT", out string text), name = Path.GetFileName(file);
             Assert.Contains("in Postausgang gestellt", text);
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Globals).Assembly.Location), "LOG1", name)));
             string mail = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "outbox"), "*.eml").Select(File.ReadAllText).Single(m => m.Contains("filename=" + name));

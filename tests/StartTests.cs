@@ -4,7 +4,7 @@ using Xunit;
 
 public class StartTests
 {
-    // J01: the program starts over a new database and shows the main menu.
+    // The program starts over a new database and shows the main menu.
     [Fact]
     public void StartShowsMainMenu()
     {

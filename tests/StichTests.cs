@@ -5,7 +5,7 @@ using BraroNix;
 using Sense;
 using Xunit;
 
-// Firewood per pile with its volume determination (J07, J07b), the sample methods with their results (J08).
+// Firewood per pile with its volume determination, the sample methods with their results.
 public class StichTests
 {
     static BraroNixAppClass A => App.app;
@@ -82,7 +82,7 @@ public class StichTests
         return A.dsLos.Load(field);
     }
 
-    // J07: a firewood pile saved with its solid volume, its own lot 800 and the pile entry opened.
+    // A firewood pile saved with its solid volume, its own lot 800 and the pile entry opened.
     [Fact]
     public void FirewoodRecordSaved()
     {
@@ -104,7 +104,7 @@ public class StichTests
         });
     }
 
-    // J07b: the logs measured for a new pile (ID_FILE -1) give its production quantity and are dropped;
+    // The logs measured for a new pile (ID_FILE -1) give its production quantity and are dropped;
     // the pile saved before stays as it was.
     [Fact]
     public void VolumeTakenFromMeasuredLogs()
@@ -138,7 +138,7 @@ public class StichTests
         });
     }
 
-    // J07b with a sample: the volume of the sample's measured logs goes to the firewood entry.
+    // With a sample: the volume of the sample's measured logs goes to the firewood entry.
     [Fact]
     public void VolumeTakenFromSample()
     {
@@ -206,7 +206,7 @@ public class StichTests
         return string.Join(" ", Enumerable.Range(0, e.RecordCount).Select(i => { e.Index = i; return e.Load(field).GetNoSpacesValue(); }));
     }
 
-    // J08 (IL, MiD-Standardlänge, Stirnfläche): header, sample logs, Abschluss, result rows per class and
+    // IL, MiD-Standardlänge, Stirnfläche: header, sample logs, Abschluss, result rows per class and
     // grade; their piece counts add up to the pieces of the pile, rounding differences corrected piece by piece.
     [Theory]
     [InlineData(1, 21, "N F K", "3 4 3", "Ges_Stueckzahl", 10, "Anteil_Guete_N", 35, "Anteil_Guete_F", 35, "Anteil_Guete_K", 30)]
@@ -228,7 +228,7 @@ public class StichTests
         });
     }
 
-    // J08 Sektions-Raummaß: a length over 4 m is questioned; a missing back length comes back as the
+    // Sektions-Raummaß: a length over 4 m is questioned; a missing back length comes back as the
     // error line of the section form; then the pile closes to one row of stacked volume.
     [Fact]
     public void SectionClosedWithResult()
