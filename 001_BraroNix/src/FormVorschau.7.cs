@@ -79,20 +79,20 @@ namespace BraroNix
                 if (index > 0)
                 {
                     // The grade volume sits 14 characters before the marker as a 7-wide field: 7
-                    // for the number, 1 space, 3 for strEinheit, 3 for the gap printed ahead of
-                    // "%%%%". Changing the unit length or the spacing in PrintZusGu shifts this
-                    // offset.
-                    double diameter = Convert.ToDouble(rtbAusdruck.TempText.Substring(rtbAusdruck.TempText.IndexOf("%%%%") - 14, 7), CultureInfo.InvariantCulture);
+                    // for the number, 1 space and the 6 characters of strEinheit ("fm oR "), which
+                    // "%%%%" follows directly. Changing the unit length or the spacing in PrintZusGu
+                    // shifts this offset.
+                    double volume = Convert.ToDouble(rtbAusdruck.TempText.Substring(rtbAusdruck.TempText.IndexOf("%%%%") - 14, 7), CultureInfo.InvariantCulture);
                     rtbAusdruck.TempText = rtbAusdruck.TempText.Remove(index, 4);
                     // Volumes are stored in hundredths, so the factor of 10000 turns the ratio
                     // into a percentage. For example, 12.50 over a total of 1250 hundredths gives
                     // 12.50*10000/1250 = 100, printed 4 wide.
-                    rtbAusdruck.TempText = rtbAusdruck.TempText.Insert(index, String.Format(CultureInfo.InvariantCulture, "{0,4}", (int)(diameter* 10000/(double)lFmRi + 0.5)));
+                    rtbAusdruck.TempText = rtbAusdruck.TempText.Insert(index, String.Format(CultureInfo.InvariantCulture, "{0,4}", (int)(volume * 10000/(double)lFmRi + 0.5)));
                     // The marker is replaced a second time in the RTF, because the visible text
                     // and the formatted document are held apart and both have to stay the same.
                     index = rtbAusdruck.Rtf.IndexOf("%%%%");
                     rtbAusdruck.Rtf = rtbAusdruck.Rtf.Remove(index, 4);
-                    rtbAusdruck.Rtf = rtbAusdruck.Rtf.Insert(index, String.Format(CultureInfo.InvariantCulture, "{0,4}", (int)(diameter * 10000 / (double)lFmRi + 0.5)));
+                    rtbAusdruck.Rtf = rtbAusdruck.Rtf.Insert(index, String.Format(CultureInfo.InvariantCulture, "{0,4}", (int)(volume * 10000 / (double)lFmRi + 0.5)));
                 }
             } while (index > 0);
             // The direction counters are reset only after the markers are filled, because the
