@@ -266,16 +266,16 @@ namespace Sense
 			BgrColor = Color.White;
 			BgrColor2 = Color.LightGray;
 			FontStyle fs;
-			if ((Flags & (int)KeyboardFlags.KeyBold) > 0) fs = FontStyle.Regular;
+			if ((Flags & (int)KeyboardFlags.KeyRegular) > 0) fs = FontStyle.Regular;
 			else fs = FontStyle.Bold;
 
 			float fsize;
-			// Only the first size flag found in this order counts: Tiny, Big, Small, Middle. With
+			// Only the first size flag found in this order counts: Large, Big, Small, Tiny. With
 			// no size flag the font is 12.5pt.
-			if ((Flags & (int)KeyboardFlags.KeyFontTiny) > 0) fsize=16.5f;
+			if ((Flags & (int)KeyboardFlags.KeyFontLarge) > 0) fsize=16.5f;
 			else if ((Flags & (int)KeyboardFlags.KeyFontBig) > 0) fsize= 20f;
 			else if ((Flags & (int)KeyboardFlags.KeyFontSmall) > 0) fsize= 9;
-			else if ((Flags & (int)KeyboardFlags.KeyFontMiddle) > 0) fsize= 7.5f;
+			else if ((Flags & (int)KeyboardFlags.KeyFontTiny) > 0) fsize= 7.5f;
 			else fsize=12.5f;
 			TextFont = new Font(FontFamily.GenericSansSerif, fsize, fs);
 		}

@@ -6,9 +6,9 @@ namespace Sense
     public enum KeyboardFlags
     {
         KeyFontSmall = KeyFlags.FontSmall,
-        KeyFontMiddle = KeyFlags.FontMedium,
-        KeyFontTiny = KeyFlags.FontLarge,
-        KeyBold = KeyFlags.FontWidthRegular,
+        KeyFontTiny = KeyFlags.FontMedium,
+        KeyFontLarge = KeyFlags.FontLarge,
+        KeyRegular = KeyFlags.FontWidthRegular,
         KeyText = KeyFlags.AlignLeft,
         KeyNumeric = KeyFlags.AlignRight,
         KeyCenter = KeyFlags.AlignTop,
