@@ -13,7 +13,7 @@ namespace BraroNix
         /// Initialisierungsmethode für den Designer 
         /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
         /// </summary>
-#if false // FormKopf.3.cs builds this form; this older layout stays out of the build
+#if false // FormKopf.InitializeComponent.cs builds this form; this older layout stays out of the build
         private void InitializeComponent()
         {
             this.lbUeber = new Sense.MyLabel();
