@@ -258,7 +258,7 @@ public class StichTests
         });
     }
 
-    // Checks of a firewood entry (FormBrennholz.4.cs): each wrong entry is refused with its message.
+    // Checks of a firewood entry (FormBrennholz.Test.cs): each wrong entry is refused with its message.
     [Theory]
     [InlineData("Holzart", "Xy", "Holzart unzulässig!")]
     [InlineData("Sorte", "IL", "Längenaushaltung unzulässig!")]
@@ -315,7 +315,7 @@ public class StichTests
         });
     }
 
-    // Header checks of a sample (FormStich.8.cs) on a valid IL header: each wrong entry is refused.
+    // Header checks of a sample (FormStich.Test.cs) on a valid IL header: each wrong entry is refused.
     [Theory]
     [InlineData("Sti_Nummer", 0, "Stichproben-Nummer fehlt!!!")]
     [InlineData("Sti_Nummer", 100, "Nr darf nur 2-stellig sein!!!")]

@@ -124,7 +124,7 @@ namespace BraroNix
             TextBoxDb t = FormVorbel.Pruefen(this, tbFelder);
             if (t != null)
                 return t;
-            // Verfahrensregeln aus FormStich.8.cs für die vorbelegten Werte.
+            // Verfahrensregeln aus FormStich.Test.cs für die vorbelegten Werte.
             string strSorte = Field("Sorte").GetFormatedValue();
             if (!Field("Sorte").IsEmpty && !((Hilf == 1 && strSorte == "IL") || ((Hilf == 2 || Hilf == 3) && strSorte == "L ") || (Hilf == 4 && (strSorte == "S " || strSorte == "IS"))))
             {

@@ -107,8 +107,8 @@ namespace BraroNix
         }
 
         /// <summary>
-        /// Prüft die ausgefüllten Felder wie die Erfassung (FormHolz.6.cs, FormBrennholz.4.cs,
-        /// FormStich.8.cs); leere Felder bleiben offen. Liefert das erste falsche Feld.
+        /// Prüft die ausgefüllten Felder wie die Erfassung (FormHolz.Test.cs, FormBrennholz.Test.cs,
+        /// FormStich.Test.cs); leere Felder bleiben offen. Liefert das erste falsche Feld.
         /// </summary>
         internal static TextBoxDb Pruefen(FormDb form, TextBoxDb[] tb)
         {
