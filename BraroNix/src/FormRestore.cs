@@ -55,40 +55,40 @@ namespace BraroNix
 
 			// Each step truncates. For example, iDefaultHeight 1000 gives 50, and fFactorY 1.2
 			// then gives 60.
-			myGrid1.ColumnHeaderHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50.0 / 1000.0);
-			myGrid1.ColumnHeaderHeight = (int)(myGrid1.ColumnHeaderHeight * ((ClassAppBase)Globals.theApp).fFactorY);
+			myGrid1.ColumnHeaderHeight = (int)(Globals.theApp.iDefaultHeight * 50.0 / 1000.0);
+			myGrid1.ColumnHeaderHeight = (int)(myGrid1.ColumnHeaderHeight * Globals.theApp.fFactorY);
 
-			float ff = (float)16 * ((ClassAppBase)Globals.theApp).fFactorFont;
-			this.myGrid1.HeaderStyle.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
+			float ff = (float)16 * Globals.theApp.fFactorFont;
+			this.myGrid1.HeaderStyle.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
 			this.myGrid1.HeaderStyle.ForeColor = ClassAppBase.GetColor("White");
 			this.myGrid1.HeaderStyle.BackColor = ClassAppBase.GetColor("Black");
 			myGrid1.HeaderGridLineColor = ClassAppBase.GetColor("White");
 
 			// The row height is stored on the shared app object, not only on this grid.
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.portrait)
-				((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50.0 / 1000.0);
+			if (Globals.theApp.orientation == ClassAppBase.Orientation.portrait)
+				Globals.theApp.GridRowHeight = (int)(Globals.theApp.iDefaultHeight * 50.0 / 1000.0);
 			else
-				((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 55.0 / 1000.0);
-			((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).GridRowHeight * ((ClassAppBase)Globals.theApp).fFactorY);
-			myGrid1.RowHeight = ((ClassAppBase)Globals.theApp).GridRowHeight;
+				Globals.theApp.GridRowHeight = (int)(Globals.theApp.iDefaultHeight * 55.0 / 1000.0);
+			Globals.theApp.GridRowHeight = (int)(Globals.theApp.GridRowHeight * Globals.theApp.fFactorY);
+			myGrid1.RowHeight = Globals.theApp.GridRowHeight;
 
-			ff = (float)14 * ((ClassAppBase)Globals.theApp).fFactorFont;
-			this.myGrid1.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
+			ff = (float)14 * Globals.theApp.fFactorFont;
+			this.myGrid1.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
 			myGrid1.ForeColor = ClassAppBase.GetColor("Black");
 			myGrid1.AlternatingForeColor = ClassAppBase.GetColor("Black");
 			myGrid1.BackColor = ClassAppBase.GetColor("White");
 			myGrid1.AlternatingBackColor = ClassAppBase.GetColor("White");
 
 			myGrid1.GridLineColor = myGrid1.ForeColor;
-			this.myGrid1.LosblattStyle.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
-			this.myGrid1.RedStyle.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
-			this.myGrid1.SummeStyle.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
-			this.myGrid1.SummeStyle1.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.LosblattStyle.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.RedStyle.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.SummeStyle.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.SummeStyle1.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
 
-			this.myGrid1.SummeStyle2.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
-			this.myGrid1.SummeStyle3.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
-			this.myGrid1.SummeStyle4.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
-			this.myGrid1.SelektionStyle.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.SummeStyle2.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.SummeStyle3.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.SummeStyle4.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
+			this.myGrid1.SelektionStyle.Font = new Font(Globals.theApp.FontGeneral, ff, FontStyle.Bold);
 
 			// Widths scale by fFactorX, while the scroll bar and its buttons scale by fFactorY.
 			column1.Width = column1.MinimumWidth = (int)(190 * theApp.fFactorX);
@@ -189,7 +189,7 @@ namespace BraroNix
 
 			if (myGrid1.ActiveRowIndex >= 0)
 			{
-				if (((ClassAppBase)Globals.theApp).ShowMessageYesNo("Es wird zuvor eine Datensicherung gemacht. Nach Daten-Wiederherstellung stehen zwischenzeitliche Änderungen nicht mehr in aktueller Datenbank zur Verfügung.", "OK", "Abbruch") == DialogResult.Yes)
+				if (Globals.theApp.ShowMessageYesNo("Es wird zuvor eine Datensicherung gemacht. Nach Daten-Wiederherstellung stehen zwischenzeitliche Änderungen nicht mehr in aktueller Datenbank zur Verfügung.", "OK", "Abbruch") == DialogResult.Yes)
 				{
 					// The backup of the current data runs while its connection is still open,
 					// before the file is deleted.
@@ -215,7 +215,7 @@ namespace BraroNix
 					}
 					catch (Exception ex)
 					{
-						((ClassAppBase)Globals.theApp).ShowMessageOk(ex.Message);
+						Globals.theApp.ShowMessageOk(ex.Message);
 						try
 						{
 							Globals.theApp.CloseConnection();
@@ -228,7 +228,7 @@ namespace BraroNix
 						}
 						catch (Exception ex2)
 						{
-							((ClassAppBase)Globals.theApp).ShowMessageOk(ex2.Message);
+							Globals.theApp.ShowMessageOk(ex2.Message);
 						}
 						// Returning here skips reloading and Close.
 						return;

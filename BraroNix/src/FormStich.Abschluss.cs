@@ -31,7 +31,7 @@ namespace BraroNix
             // it builds the error dialog.
             if (this.Dataset.RecordCount == 0)
             {
-                ((ClassAppBase)Globals.theApp).ShowMessageOk("Es wurden noch keine Stichproben angelegt!");
+                Globals.theApp.ShowMessageOk("Es wurden noch keine Stichproben angelegt!");
                 return false;
             }
 
@@ -117,7 +117,7 @@ namespace BraroNix
                             {
                                 // The dialog appears once per offending head, during the check
                                 // pass, before the error list.
-                                if (((ClassAppBase)Globals.theApp).ShowMessageYesNo("Abweichung Gesamtstück vorne zu hinten über 50% hoch. Korrekt?") == DialogResult.No)
+                                if (Globals.theApp.ShowMessageYesNo("Abweichung Gesamtstück vorne zu hinten über 50% hoch. Korrekt?") == DialogResult.No)
                                 {
                                     form.lbLines.Items.Add(this.Dataset.Load("Sti_Nummer").lVal.ToString() + ": Abweichung Gesamtstück vorne zu hinten über 50% hoch");
                                     bFehler = true;
@@ -131,7 +131,7 @@ namespace BraroNix
                         {
                             if (hinten / 2 > vorne)
                             {
-                                if (((ClassAppBase)Globals.theApp).ShowMessageYesNo("Abweichung Gesamtstück vorne zu hinten über 50% hoch. Korrekt?") == DialogResult.No)
+                                if (Globals.theApp.ShowMessageYesNo("Abweichung Gesamtstück vorne zu hinten über 50% hoch. Korrekt?") == DialogResult.No)
                                 {
                                     form.lbLines.Items.Add(this.Dataset.Load("Sti_Nummer").lVal.ToString() + ": Abweichung Gesamtstück vorne zu hinten über 50% hoch");
                                     bFehler = true;
@@ -233,7 +233,7 @@ namespace BraroNix
                 string Fehler = form.lbLines.Items[form.lbLines.SelectedIndex].ToString();
                 // When the section input form is active, the message is handed to that form, and
                 // the jump to a head does not happen here.
-                if (((ClassAppBase)Globals.theApp).activeForm == Globals.theApp.formSektionEingabe)
+                if (Globals.theApp.activeForm == Globals.theApp.formSektionEingabe)
                 {
                     Globals.theApp.formSektionEingabe.strFehlermeldung = Fehler;
                     tbPolterNr.Focus();
@@ -269,7 +269,7 @@ namespace BraroNix
 
                     // When another form has become active in the meantime, no record is loaded and
                     // no focus is set.
-                    if (((ClassAppBase)Globals.theApp).activeForm != this)
+                    if (Globals.theApp.activeForm != this)
                     {
                         return false;
                     }
@@ -305,7 +305,7 @@ namespace BraroNix
                         // their saved results and their StiCalculated flag.
                         if (this.Dataset.Load("Ges_Stueckzahl").lVal == null || this.Dataset.Load("Ges_Stueckzahl").lVal == 0)
                         {
-                            ((ClassAppBase)Globals.theApp).ShowMessageOk("Die Gesamtstückzahl für Sti Nr. " + this.Dataset.Load("Sti_Nummer").lVal.ToString() + " fehlt!");
+                            Globals.theApp.ShowMessageOk("Die Gesamtstückzahl für Sti Nr. " + this.Dataset.Load("Sti_Nummer").lVal.ToString() + " fehlt!");
                             return false;
                         }
 
@@ -348,7 +348,7 @@ namespace BraroNix
                         // square of the number of elements.
                         while (!Globals.theApp.dsStiEingabe.Eof)
                         {
-                            if (((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsStiEingabe.Load("StiCalculated").lVal) == 0)
+                            if (Globals.theApp.ConvertToInt(Globals.theApp.dsStiEingabe.Load("StiCalculated").lVal) == 0)
                             {
                                 // lD_oR is the diameter of the current group. Null values count as
                                 // 0 through ConvertToLong.
@@ -358,7 +358,7 @@ namespace BraroNix
                                 {
                                     // The first record itself also passes this test, so it is
                                     // counted exactly once.
-                                    if (((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsStiEingabe.Load("StiCalculated").lVal) == 0 && (Globals.ConvertToLong(Globals.theApp.dsStiEingabe.Load("Durchmesser_oR").lVal) - Globals.ConvertToLong(Globals.theApp.dsStiEingabe.Load("Rindenabzug").lVal)) == lD_oR)
+                                    if (Globals.theApp.ConvertToInt(Globals.theApp.dsStiEingabe.Load("StiCalculated").lVal) == 0 && (Globals.ConvertToLong(Globals.theApp.dsStiEingabe.Load("Durchmesser_oR").lVal) - Globals.ConvertToLong(Globals.theApp.dsStiEingabe.Load("Rindenabzug").lVal)) == lD_oR)
                                     {
                                         // lStkInnenRinde sums the piece counts over all groups. It
                                         // becomes the sample size for the extrapolation.
@@ -755,7 +755,7 @@ namespace BraroNix
                         // results.
                         if (this.Dataset.Load("Ges_Stueckzahl").lVal == null || this.Dataset.Load("Ges_Stueckzahl").lVal == 0)
                         {
-                            ((ClassAppBase)Globals.theApp).ShowMessageOk("Die Gesamtstückzahl für Sti Nr. " + this.Dataset.Load("Sti_Nummer").lVal.ToString() + " fehlt!");
+                            Globals.theApp.ShowMessageOk("Die Gesamtstückzahl für Sti Nr. " + this.Dataset.Load("Sti_Nummer").lVal.ToString() + " fehlt!");
                             return false;
                         }
 
@@ -988,7 +988,7 @@ namespace BraroNix
 
                         if (this.Dataset.Load("Ges_Stueckzahl").lVal == null || this.Dataset.Load("Ges_Stueckzahl").lVal == 0)
                         {
-                            ((ClassAppBase)Globals.theApp).ShowMessageOk("Die Gesamtstückzahl für Sti Nr. " + this.Dataset.Load("Sti_Nummer").lVal.ToString() + " fehlt!");
+                            Globals.theApp.ShowMessageOk("Die Gesamtstückzahl für Sti Nr. " + this.Dataset.Load("Sti_Nummer").lVal.ToString() + " fehlt!");
                             return false;
                         }
                         if (Globals.bVolumenermittlung == true)
@@ -1399,7 +1399,7 @@ namespace BraroNix
                     this.Dataset.MoveNext();
                 }
             }
-            ((ClassAppBase)Globals.theApp).ShowMessageOk("Berechnung erfolgreich abgeschlossen!");
+            Globals.theApp.ShowMessageOk("Berechnung erfolgreich abgeschlossen!");
             // The timer is started only after a fully successful close.
             timerPoltererfassung.Enabled = true;
             return true;

@@ -169,10 +169,10 @@ namespace BraroNix {
             base.InitDialog();
             // The font size follows the app's scale factor, for example 16 × 1.25 = 20 pt. The
             // cast to int drops any fraction.
-            this.checkNurNh.Font = new System.Drawing.Font(FontFamily.GenericSansSerif, (int)(16f * ((ClassAppBase)Globals.theApp).fFactorFont), FontStyle.Bold);
+            this.checkNurNh.Font = new System.Drawing.Font(FontFamily.GenericSansSerif, (int)(16f * Globals.theApp.fFactorFont), FontStyle.Bold);
             // Returning from formSelLos with a lot chosen hands control to timer1, so the rest of
             // the setup is left to its handler rather than done here.
-            if ((object)((ClassAppBase)Globals.theApp).oldForm == (object)Globals.theApp.formSelLos && iLos != -1) {
+            if (Globals.theApp.oldForm == Globals.theApp.formSelLos && iLos != -1) {
                 this.timer1.Enabled = true;
             } else {
                 {
@@ -208,7 +208,7 @@ namespace BraroNix {
                 }
                 // Arriving from formHolzNH goes straight to the print keyboard and shows the
                 // checkNurNh option, skipping the general or filtered choice.
-                if ((object)((ClassAppBase)Globals.theApp).oldForm == (object)Globals.theApp.formHolzNH) {
+                if (Globals.theApp.oldForm == Globals.theApp.formHolzNH) {
                     this.SetAusdruckKeyb();
                     this.SetKeyboard(Keyboards.keyb_ausdruck);
                     this.checkNurNh.Visible = true;
@@ -221,7 +221,7 @@ namespace BraroNix {
             // the start screen and then shows the filter boxes again. InitDialog sets bAllgemein
             // back to true on that path, so a second close leaves.
             if (this.bAllgemein) {
-                ((ClassAppBase)Globals.theApp).SwitchToForm((FormBase)Globals.theApp.formSelDsg);
+                Globals.theApp.SwitchToForm(Globals.theApp.formSelDsg);
             } else {
                 this.InitDialog();
                 this.SetVisibleSelekt();
@@ -229,7 +229,7 @@ namespace BraroNix {
         }
 
         private void btAbbruch_Click(object sender, EventArgs e) {
-            ((ClassAppBase)Globals.theApp).SwitchToForm((FormBase)Globals.theApp.formSelDsg);
+            Globals.theApp.SwitchToForm(Globals.theApp.formSelDsg);
         }
 
         private void btAllgemein_Click(object sender, EventArgs e) {
