@@ -28,7 +28,7 @@ namespace BraroNix
             // marker are written.
             if (strGu != "   ")
             {
-                rtbAusdruck.SelectedText = "                    " + strGu + "        "; ;
+                rtbAusdruck.SelectedText = "                    " + strGu + "        ";
                 rtbAusdruck.SelectedText = String.Format(CultureInfo.InvariantCulture, "{0,7:0.00}", (lFmGu.Value / 100.0f)) + " " + strEinheit;
                 rtbAusdruck.SelectedText = "%%%%"; LineFeed();
             }

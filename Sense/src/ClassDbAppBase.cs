@@ -398,7 +398,7 @@ namespace Sense
         {
             string result = "";
 
-            SelectQuery searchQuery = new SelectQuery("SELECT * FROM Win32_BIOS"); ;
+            SelectQuery searchQuery = new SelectQuery("SELECT * FROM Win32_BIOS");
             ManagementObjectSearcher searcherProcessor = new ManagementObjectSearcher(managementScope, searchQuery);
             ManagementObjectCollection coll = searcherProcessor.Get();
             foreach (ManagementObject oReturn in coll)
