@@ -447,8 +447,8 @@ namespace Sense
                         e.Handled = true;
                         if (ClipboardEnabled && base.SelectionLength > 0)
                         {
-                            string text2 = base.Text.Substring(base.SelectionStart, base.SelectionLength);
-                            Clipboard.SetDataObject(text2);
+                            string cutText = base.Text.Substring(base.SelectionStart, base.SelectionLength);
+                            Clipboard.SetDataObject(cutText);
                             Text = base.Text.Remove(base.SelectionStart, base.SelectionLength);
                             base.SelectionLength = 0;
                         }
@@ -472,8 +472,8 @@ namespace Sense
                                 {
                                     if (base.SelectionStart < base.Text.Length)
                                     {
-                                        string text5 = base.Text.Substring(base.SelectionStart + 1);
-                                        if (ValidateFor == ValidationType.Numeric && base.Text[base.SelectionStart] == '.' && text5.IndexOfAny(new char[10] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' }) > -1)
+                                        string restText = base.Text.Substring(base.SelectionStart + 1);
+                                        if (ValidateFor == ValidationType.Numeric && base.Text[base.SelectionStart] == '.' && restText.IndexOfAny(new char[10] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' }) > -1)
                                         {
                                             break;
                                         }
@@ -484,12 +484,12 @@ namespace Sense
                                 }
                                 else if (base.SelectionStart > 0)
                                 {
-                                    string text4 = base.Text.Substring(base.SelectionStart, base.Text.Length - base.SelectionStart);
+                                    string restText = base.Text.Substring(base.SelectionStart, base.Text.Length - base.SelectionStart);
                                     // Backspace directly after a point is refused while digits
                                     // follow it, which keeps the decimal layout. Otherwise one
                                     // character is removed and a blank pads the end, so the length
                                     // stays the same.
-                                    if (ValidateFor == ValidationType.Numeric && base.Text.Substring(base.SelectionStart - 1, 1).IndexOf('.') > -1 && text4.IndexOfAny(new char[10] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' }) > -1)
+                                    if (ValidateFor == ValidationType.Numeric && base.Text.Substring(base.SelectionStart - 1, 1).IndexOf('.') > -1 && restText.IndexOfAny(new char[10] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' }) > -1)
                                     {
                                         break;
                                     }
