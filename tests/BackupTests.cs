@@ -77,20 +77,31 @@ public class BackupTests
         });
     }
 
-    // A new HAB saved in its header opens the HAB menu, which makes an automatic backup.
+    // A new HAB saved in its header opens the HAB menu, which makes an automatic backup. Where the copy fails (a folder
+    // of its name holds the file), the menu still finds the data open and loaded.
     [Fact]
     public void AutoBackupWhenHabOpens()
     {
         App.Run(() =>
         {
             Clear();
-            App.app.formKopf.Hilf = -1;
-            App.app.SwitchToForm(App.app.formKopf);
-            ((TextBoxDb)App.app.formKopf.Controls.Find("tbHab_Name", true)[0]).SetValue("SICH-AUTO");
-            App.Click(App.app.formKopf, "btEnter");
-            App.Click(App.app.formKopf, "btEnter");
-            Assert.Same(App.app.formSelDsg, App.app.activeForm);
+            foreach (string name in new[] { "SICH-AUTO", "SICH-AUTO-2" })
+            {
+                App.app.formKopf.Hilf = -1;
+                App.app.SwitchToForm(App.app.formKopf);
+                ((TextBoxDb)App.app.formKopf.Controls.Find("tbHab_Name", true)[0]).SetValue(name);
+                App.Click(App.app.formKopf, "btEnter");
+                if (name == "SICH-AUTO-2")
+                {
+                    File.WriteAllText(Path.Combine(Directory.CreateDirectory(Bk("0002_Auto.sdf")).FullName, "BraroNix.sdf"), "");
+                    App.Answer(DialogResult.OK, DialogResult.OK);
+                }
+                App.Click(App.app.formKopf, "btEnter");
+                Assert.Same(App.app.formSelDsg, App.app.activeForm);
+                Assert.Equal(name, Keyboards.keyb_seldsg.keys[0].Text1);
+            }
             Assert.True(File.Exists(Bk("0001_Auto.sdf")));
+            Directory.Delete(Bk("0002_Auto.sdf"), true);
             App.app.SwitchToForm(App.app.formMain);
         });
     }

@@ -1477,7 +1477,10 @@ namespace BraroNix
 			catch (Exception ex)
 			{
 				ShowMessageOk(ex.Message);
-				return;
+				// A failed copy may leave the connection closed and its tables cleared: it is opened
+				// again and the data reloaded below, as after a backup.
+				CloseConnection();
+				OpenConnection();
 			}
 			Globals.theApp.ReadSystem();
 			Globals.theApp.SetHa();
