@@ -145,6 +145,38 @@ public class BackupTests
         });
     }
 
+    // An automatic backup that can't be copied (a folder of its name holds the file) stops what was to follow it: the
+    // restore and the rebuild of another structure delete nothing.
+    [Fact]
+    public void FailedBackupKeepsData()
+    {
+        App.Run(() =>
+        {
+            Clear();
+            App.app.Sichern(false, 0);
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Bk("0002_Auto.sdf")).FullName, "BraroNix.sdf"), "");
+            try
+            {
+                AddHab("SICH-FEHLER", 1);
+                App.app.SwitchToForm(App.app.formSystem);
+                Restore("0001_Manu.sdf", DialogResult.Yes, DialogResult.OK);
+                Assert.Single(Habs("SICH-FEHLER"));
+                App.app.dsSystem.Field("Strukturnummer").lVal = 0;
+                App.app.dsSystem.SaveDs();
+                App.Answer(DialogResult.Yes, DialogResult.OK);
+                Assert.False(App.app.CheckStructure(false));
+                Assert.Single(Habs("SICH-FEHLER"));
+            }
+            finally
+            {
+                App.app.dsSystem.Field("Strukturnummer").lVal = Globals.gStruktur;
+                App.app.dsSystem.SaveDs();
+                Directory.Delete(Bk("0002_Auto.sdf"), true);
+            }
+            App.app.SwitchToForm(App.app.formMain);
+        });
+    }
+
     // Numbers run on across all kinds; at most 20 manual and 50 automatic files (lowest goes); after 9999 all go.
     [Theory]
     [InlineData(true, "Konvert", 40, 2, "0042_Auto", null, 3)]

@@ -1027,7 +1027,8 @@ namespace BraroNix
 				}
 				if (ShowMessageYesNo("Datenbankstruktur falsch! Soll Datenbank gelöscht und neu aufgebaut werden?", "OK", "Abbruch") == DialogResult.Yes)
 				{
-					Sichern(true, 0);
+					if (!Sichern(true, 0))
+						return false;
 
 					dsSystem.DeleteTable();
 					dsKopf.DeleteTable();
@@ -1358,8 +1359,9 @@ namespace BraroNix
 			dataset.SaveDsNoUpdate();
 		}
 
-		public void Sichern(bool bAuto, int iType)
+		public bool Sichern(bool bAuto, int iType)
 		{
+			bool bGesichert = true;
 			try
 			{
 				string strPfad = Globals.cfgBackup_Pfad;
@@ -1481,12 +1483,14 @@ namespace BraroNix
 				// again and the data reloaded below, as after a backup.
 				CloseConnection();
 				OpenConnection();
+				bGesichert = false;
 			}
 			Globals.theApp.ReadSystem();
 			Globals.theApp.SetHa();
 			Globals.theApp.ReadConfig();
 			Globals.theApp.dsKopf.Reset(null);
 			Globals.theApp.dsPolterKopf.Reset(null);
+			return bGesichert;
 		}
 
 		public void ConfigPrevGrid(MyGrid myGrid1)

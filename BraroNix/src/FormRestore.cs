@@ -193,7 +193,8 @@ namespace BraroNix
 				{
 					// The backup of the current data runs while its connection is still open,
 					// before the file is deleted.
-					Globals.theApp.Sichern(true, 0);
+					if (!Globals.theApp.Sichern(true, 0))
+						return;
 					string strBk = Globals.cfgBackup_Pfad;
 					// Column 0 holds the bare file name added in SetApp.
 					string strQuelle = strBk + "\\" + myGrid1.Rows[myGrid1.ActiveRowIndex][0];
