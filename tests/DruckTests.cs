@@ -128,12 +128,15 @@ public class DruckTests
     }
 
     // Lot reports for one lot: the lot list picks it (timer1 prints it); leaving the list picks none and prints nothing.
+    // The lot's NH entries are left out of its listing and summary.
     [Fact]
     public void OneLotOrNone()
     {
         App.Run(() =>
         {
-            NewHab("DRUCK EIN LOS");
+            long id = NewHab("DRUCK EIN LOS");
+            App.app.dsHolz.Reset("ID_FILE = " + id);
+            Log(id, 2, 5, "Fi", "NH", null, null, 40, "fm oR");
             OpenVorschau();
             Choose("btNummernteil");
             App.Answer(DialogResult.No);
@@ -144,7 +147,7 @@ public class DruckTests
             Assert.Equal(-1, V.iLos);
             Assert.False(V.Controls.Find("rtbAusdruck", true)[0].Visible);
 
-            Choose("btNummernteil");
+            Choose("btNummernteil", "btZusammen");
             App.Answer(DialogResult.No);
             App.Click(V, "btAusdruckStarten");
             App.Wait(() => App.app.activeForm == App.app.formSelLos);
@@ -154,7 +157,15 @@ public class DruckTests
             App.Wait(() => rtb.Visible);
             Assert.Contains("FICHTE HANG", rtb.Text);
             Assert.DoesNotContain("EICHE WEG", rtb.Text);
-            Assert.Contains("Summe Los:       1.10 fm oR", rtb.Text);
+            Assert.Equal(2, Regex.Matches(rtb.Text, @"Summe Los:       1\.10 fm oR").Count);
+
+            // With "nur NH" (from the NH split) the listing holds the NH entries alone.
+            Choose("btNummernteil");
+            ((CheckBox)V.Controls.Find("checkNurNh", true)[0]).Checked = true;
+            App.Answer(DialogResult.Yes);
+            App.Click(V, "btAusdruckStarten");
+            Assert.Contains("- Nummernteil NH-Holz -", rtb.Text);
+            Assert.Contains("Summe Los:       0.40 fm oR", rtb.Text);
             App.app.SwitchToForm(App.app.formMain);
         });
     }

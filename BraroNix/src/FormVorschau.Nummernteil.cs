@@ -25,6 +25,7 @@ namespace BraroNix
             else
                 Globals.theApp.dsLos.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND Losnummer = " + iLos.ToString());
 
+            string strSorte = checkNurNh.Checked ? " AND Sorte = 'NH'" : " AND Sorte <> 'NH'";
             while (!Globals.theApp.dsLos.Eof)
             {
                 if (checkNurNh.Checked)
@@ -36,9 +37,8 @@ namespace BraroNix
                     Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND Sorte <> 'NH' AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
                 }
 
-                // This query only decides whether the lot is printed at all. The Sorte filter is
-                // not reapplied when timber is loaded per forest location below, so the listing
-                // shows every assortment of the lot.
+                // This query only decides whether the lot is printed at all. The same Sorte filter
+                // is applied when timber is loaded per forest location below.
                 if (!Globals.theApp.dsHolz.Eof)
                 {
                     // Every printed lot after the first starts on a new page with its page count
@@ -89,9 +89,9 @@ namespace BraroNix
                         // The first pass reads no dsWaldort field, so it runs even when there are
                         // no locations.
                         if (bFirstDone == true)
-                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND WO_Index IS NULL AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
+                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND WO_Index IS NULL AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal + strSorte);
                         else
-                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND WO_Index = " + Globals.theApp.dsWaldort.Load("Waldortnummer").lVal + " AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
+                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File.ToString() + " AND WO_Index = " + Globals.theApp.dsWaldort.Load("Waldortnummer").lVal + " AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal + strSorte);
 
                         if (!Globals.theApp.dsHolz.Eof)
                         {

@@ -18,7 +18,7 @@ namespace BraroNix
             while (!Globals.theApp.dsLos.Eof)
             {
                 // This query only decides whether the lot gets a summary page at all; lots with
-                // only 'NH' entries are skipped. The entry queries below do not filter out 'NH'.
+                // only 'NH' entries are skipped. The entry queries below leave out 'NH' as well.
                 Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File + " AND Sorte <> 'NH' AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
                 if (!Globals.theApp.dsHolz.Eof)
                 {
@@ -51,11 +51,11 @@ namespace BraroNix
                     {
                         if (firstOnly)
                         {
-                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index IS NULL AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
+                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index IS NULL AND Sorte <> 'NH' AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
                         }
                         else
                         {
-                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index = " + Globals.theApp.dsWaldort.Load("Waldortnummer").lVal + " AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
+                            Globals.theApp.dsHolz.Reset("ID_FILE = " + Globals.ID_File + " AND WO_Index = " + Globals.theApp.dsWaldort.Load("Waldortnummer").lVal + " AND Sorte <> 'NH' AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal);
                         }
                         if (!Globals.theApp.dsHolz.Eof)
                         {
@@ -94,7 +94,7 @@ namespace BraroNix
                     // Sort order must list the group keys from coarsest to finest, matching the
                     // break checks below; otherwise a group would be split and printed more than
                     // once.
-                    Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal + " ORDER BY Holzart, Sorte, Verwendungssorte, Laengenaushaltung, Entrindungszustand, Guete, Staerkeklasse");
+                    Globals.theApp.dsHolz.ExecSql("SELECT * FROM " + Globals.theApp.dsHolz.TableName + " WHERE ID_FILE = " + Globals.ID_File + " AND Sorte <> 'NH' AND Losnummer_Holz = " + Globals.theApp.dsLos.Load("Losnummer").lVal + " ORDER BY Holzart, Sorte, Verwendungssorte, Laengenaushaltung, Entrindungszustand, Guete, Staerkeklasse");
                     lFmRi = 0;
                     lFmStkl = 0;
                     lFmGu = 0;
