@@ -188,6 +188,40 @@ public class PolterTests
         });
     }
 
+    // The maps as the start reads MF.GeoViewer.ini: with Erstinitialisierung=1 a first path "<folder>/%Forstamt%.tif"
+    // loads every tif of the folder.
+    [Fact]
+    public void MapsFromIni()
+    {
+        App.Run(() =>
+        {
+            string dir = Path.Combine(App.Dir, "Gis"), ini = Globals.cfgIni_Pfad, forstamt = A.formGeoViewer.strForstamt;
+            Directory.CreateDirectory(dir);
+            foreach (string name in new[] { "A", "B" })
+            {
+                using (var bitmap = new System.Drawing.Bitmap(8, 8)) bitmap.Save(Path.Combine(dir, name + ".tif"), System.Drawing.Imaging.ImageFormat.Tiff);
+                File.WriteAllLines(Path.Combine(dir, name + ".tfw"), new[] { "0.001", "0", "0", "-0.001", "10.4", "51.3" });
+            }
+            Func<int, string, bool> init = (erst, maps) =>
+            {
+                File.WriteAllText(Path.Combine(dir, "MF.GeoViewer.ini"), "[Matrix]\nErstinitialisierung=" + erst + "\n[Zoom]\nStufen=5000,10000\n[Maps]\n" + maps + "\n");
+                return A.formGeoViewer.InitMaps();
+            };
+            Globals.cfgIni_Pfad = dir;
+            A.formGeoViewer.strForstamt = "B";
+            try
+            {
+                Assert.True(init(1, "Karte=" + dir + "/%Forstamt%.tif"));
+            }
+            finally
+            {
+                Globals.cfgIni_Pfad = ini;
+                A.formGeoViewer.strForstamt = forstamt;
+                A.formGeoViewer.InitMaps();
+            }
+        });
+    }
+
     // Karte on the pile list shows every pile with coordinates at its stored position; a case without any says so.
     [Fact]
     public void AllPilesOnMap()

@@ -11,6 +11,7 @@ using GeoViewer;
 using BraroNix.Properties;
 using GeoFramework;
 using System.IO;
+using System.Linq;
 
 namespace BraroNix
 {
@@ -390,6 +391,8 @@ namespace BraroNix
                             int i = fi.Length;
                             strMapName = new string[i];
                             strMapPath = new string[i];
+                            // Each map of the folder takes the transparent color of the entry it replaces.
+                            colMapTransparentColor = Enumerable.Repeat(colMapTransparentColor[0], i).ToArray();
                             for (int j = 0; j < i; j++)
                             {
                                 strMapName[j] = fi[j].Name.Replace(".tif", "").Replace(".TIF", "").Replace(".Tif", "");
