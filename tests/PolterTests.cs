@@ -189,7 +189,7 @@ public class PolterTests
     }
 
     // The maps as the start reads MF.GeoViewer.ini: with Erstinitialisierung=1 a first path "<folder>/%Forstamt%.tif"
-    // loads every tif of the folder.
+    // loads every tif of the folder; a zoom map named with %Forstamt% holds its step under the map's own name.
     [Fact]
     public void MapsFromIni()
     {
@@ -212,6 +212,8 @@ public class PolterTests
             try
             {
                 Assert.True(init(1, "Karte=" + dir + "/%Forstamt%.tif"));
+                Assert.True(init(0, "Karte=" + dir + "/A.tif\nZoom_5000:Luft%Forstamt%=" + dir + "/B.tif"));
+                Assert.Equal(new[] { "LuftB", "Karte" }, A.formGeoViewer.strZoomMaps);
             }
             finally
             {

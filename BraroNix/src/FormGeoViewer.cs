@@ -287,8 +287,8 @@ namespace BraroNix
                             }
                             for (int i = 0; i < lStufen.Length; i++)
                                 if (lStufen[i] >= int.Parse(strTmpZoomVon) && lStufen[i] <= int.Parse(strTmpZoombis))
-                                    if (iErstinitialisierung == 1) strZoomMaps[i] = strMapName1.Replace("%Forstamt%", strForstamt);
-                                    else strZoomMaps[i] = strMapName1;
+                                    if (iErstinitialisierung == 1) strZoomMaps[i] = strMapName1;
+                                    else strZoomMaps[i] = strMapName1.Replace("%Forstamt%", strForstamt);
                         }
 
                         // Transparent-Farbe bestimmen
