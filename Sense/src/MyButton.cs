@@ -45,9 +45,8 @@ namespace Sense
             set
             {
 				this.imagebackground = value;
-				// Does nothing to the image until ImageDefault is set. Assigning null while an
-				// image is set throws at .Value.
-				if (this.ImageDefault != null)
+				// Does nothing to the image until ImageDefault is set, nor when null is assigned.
+				if (this.ImageDefault != null && this.imagebackground.HasValue)
 				{
 					int iWidth = this.ImageDefault.Width;
 					int iHeight = this.ImageDefault.Height;
